@@ -1,0 +1,12 @@
+namespace SolvaNix
+{
+	public class utilGlobal
+	{
+		public static string StartupFibexFilePath;
+
+		static utilGlobal()
+		{
+			StartupFibexFilePath = "";
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+
+using FibexSchema;
+using flexray;
+using flexray.Enumerations;
+
+namespace SolvaNix
+{
+    public class FrameTiming1 {
+        public int slot;
+        public int basecycle;
+        public int repetition_cycle;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public FrameTiming1()
+        {}
+    }
+
+    public class FRAME_TRIGGER_TYPE
+    {
+        public FibexSchema.FRAME_TYPE FFrame;
+        public List<FrameTiming1> FrameTimes;
+        public string FIDRef;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public FRAME_TRIGGER_TYPE()
+        {
+            FrameTimes = new List<FrameTiming1>();
+            FIDRef = "";
+        }
+    }
+
+    public class ECU_TYPE_User
+    {
+        public FibexSchema.ECU_TYPE FECU;
+        public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameTxTriggerList;
+        public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameRxTriggerList;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ECU_TYPE_User(FibexSchema.ECU_TYPE AECU)
+        {
+            FECU = AECU;
+            FFrameTxTriggerList = new Dictionary<string, FRAME_TRIGGER_TYPE>();
+            FFrameRxTriggerList = new Dictionary<string, FRAME_TRIGGER_TYPE>();
+        }
+    }
+
+    public class CHANNEL_User
+    {
+        public string id;
+        public flexray.CHANNEL_TYPE FChannel;
+        public string FChannelName;
+        public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameTriggerList;
+        public Dictionary<string, FibexSchema.PDU_TYPE> FPDUTriggerList;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public CHANNEL_User()
+        {
+            FPDUTriggerList = new Dictionary<string, FibexSchema.PDU_TYPE>();
+            FFrameTriggerList = new Dictionary<string, FRAME_TRIGGER_TYPE>();
+        }
+    }
+}
