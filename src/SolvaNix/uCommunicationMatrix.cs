@@ -180,7 +180,7 @@ namespace SolvaNix
                 //Add TX node
                 xLocalECUNode_TX = new uDefTreeview(ENODELAYER.EN_IDLE, "Connector TX");
                 xLocalECUNode.Nodes.Add(xLocalECUNode_TX);
-                xConnector = xECUList[ecu].FECU.CONNECTORS.CONNECTOR[AChnIndex];
+                xConnector = FFibexObject.FindConnector(xECUList[ecu].FECU, FFibexObject.FChannelList[AChnIndex].id);
                 xOutPorts = xConnector.OUTPUTS;
                 if (xOutPorts != null)
                 {
@@ -202,7 +202,7 @@ namespace SolvaNix
                 xLocalECUNode_RX = new uDefTreeview(ENODELAYER.EN_IDLE, "Connector RX");
 
                 xLocalECUNode.Nodes.Add(xLocalECUNode_RX);
-                xConnector = xECUList[ecu].FECU.CONNECTORS.CONNECTOR[AChnIndex];
+                xConnector = FFibexObject.FindConnector(xECUList[ecu].FECU, FFibexObject.FChannelList[AChnIndex].id);
                 xInPorts = xConnector.INPUTS;
                 if (xInPorts != null)
                 {

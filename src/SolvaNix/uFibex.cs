@@ -67,7 +67,275 @@ namespace SolvaNix
             return nodeNames;
         }
 
-        private FibexSchema.ICONNECTOR_TYPE FindConnector(FibexSchema.ECU_TYPE AECU, string AChannelId)
+        public void LoadFibexSourceData()
+        {
+            object elements = GetElements(FFibex);
+
+            //1- Cluster
+            FCluster = (flexray.CLUSTER_TYPE)((FibexSchema.CLUSTERS)GetClusters(elements)).CLUSTER[0];
+            FClusterName = (string)GetClusterShortName(FCluster);
+            LoadClusterParameters(FFlexrayNetObject.cluster, FCluster);
+
+            //2- Codings and units
+            CodingUnitLoader.CodingLoader.LoadCodingsAndUnits(FFibex, FSignalCodingList, FUnitRefList);
+
+            //3- Signals
+            ClearSignalList(FFlexrayNetObject.signalTable);
+            ClearSignalDictionary(uSignalList);
+            foreach (FibexSchema.SIGNAL_TYPE signal in ((FibexSchema.SIGNALS)GetSignals(elements)).SIGNAL)
+            {
+                TSignal xSignal = LoadSignal(signal);
+                uSignalList.Add(xSignal.id, xSignal);
+                FFlexrayNetObject.signalTable.Add(xSignal);
+            }
+
+            //4- Signal groups
+            ClearSignalGroupList(FFlexrayNetObject.signalGroupTable);
+            ClearSignalGroupDictionary(uSignalGroupList);
+            object requirements = GetRequirements(FFibex);
+            if (requirements != null && GetSignalGroups(requirements) != null)
+            {
+                foreach (FibexSchema.SIGNAL_GROUP_TYPE signalGroup in ((FibexSchema.SIGNAL_GROUPS)GetSignalGroups(requirements)).SIGNAL_GROUP)
+                {
+                    TSignalGroup xSignalGroup = new TSignalGroup();
+                    LoadSignalGroupParameters(xSignalGroup, signalGroup);
+                    uSignalGroupList.Add(xSignalGroup.id, xSignalGroup);
+                    FFlexrayNetObject.signalGroupTable.Add(xSignalGroup);
+                }
+            }
+
+            //5- PDUs
+            ClearPduDictionary(uFPDUList);
+            ClearPduList(FFlexrayNetObject.pduTable);
+            foreach (FibexSchema.PDU_TYPE pdu in ((FibexSchema.PDUS)GetPdus(elements)).PDU)
+            {
+                TPDU xPDU = LoadPdu(pdu);
+                uFPDUList.Add(xPDU.id, xPDU);
+                FFlexrayNetObject.pduTable.Add(xPDU);
+            }
+
+            //6- Frames
+            ClearFrameDictionary(FFrameList);
+            ClearTFrameDictionary(uFFrameList);
+            ClearTFrameList(FFlexrayNetObject.frameTable);
+            foreach (FibexSchema.FRAME_TYPE frame in ((FibexSchema.FRAMES)GetFrames(elements)).FRAME)
+            {
+                TFrame xFrame = LoadFrame(frame);
+                FFrameList.Add(xFrame.id, frame);
+                uFFrameList.Add(xFrame.id, xFrame);
+                FFlexrayNetObject.frameTable.Add(xFrame);
+            }
+
+            //7- Channels
+            FibexChannelLoader.FibexLoader.LoadChannels(FFibex, FChannelList);
+            FFlexrayNetObject.LoadChannelList(FChannelList);
+
+            //8- ECUs, and the frames each sends and receives on each channel
+            FibexSchema.ECUS ecus = (FibexSchema.ECUS)GetEcus(elements);
+            ClearEcuList(FFlexrayNetObject.ecuTable);
+            foreach (FibexSchema.ECU_TYPE ecu in ecus.ECU)
+            {
+                TECU xECU = new TECU();
+                xECU.id = (string)GetEcuId(ecu);
+                xECU.short_name = (string)GetEcuShortName(ecu);
+                if (GetConnectors(ecu) != null)
+                {
+                    foreach (FibexSchema.ICONNECTOR_TYPE connector in ((FibexSchema.CONNECTORS)GetConnectors(ecu)).CONNECTOR)
+                    {
+                        if (!IsWakeUpChannel(connector))
+                            continue;
+                        foreach (CHANNEL_User channel in FChannelList)
+                        {
+                            if (StringEquals(GetChannelRefId(GetChannelRef(connector)), channel.id))
+                                xECU.wake_up_channels.Add(channel.FChannelName);
+                        }
+                    }
+                }
+                FFlexrayNetObject.ecuTable.Add(xECU);
+            }
+
+            for (int chnIdx = 0; chnIdx < GetChannelCount(FChannelList) && chnIdx < FECUListOfChannel.Length; chnIdx++)
+            {
+                CHANNEL_User channel = FChannelList[chnIdx];
+                ClearEcuDictionary(FECUListOfChannel[chnIdx]);
+                foreach (FibexSchema.ECU_TYPE ecu in ecus.ECU)
+                {
+                    FibexSchema.ICONNECTOR_TYPE connector = FindConnector(ecu, channel.id);
+                    if (connector == null)
+                        continue;
+                    ECU_TYPE_User xECUUser = new ECU_TYPE_User(ecu);
+                    TECURef xECURef = new TECURef();
+                    xECURef.reference_ecu_id = (string)GetEcuId(ecu);
+                    if (GetOutputs(connector) != null)
+                    {
+                        foreach (FibexSchema.ECU_PORT_TYPE port in ((FibexSchema.OUTPUTS)GetOutputs(connector)).OUTPUT_PORT)
+                            AddPortFrame(channel, port, xECUUser.FFrameTxTriggerList, xECURef.TxFrames);
+                    }
+                    if (GetInputs(connector) != null)
+                    {
+                        foreach (FibexSchema.ECU_PORT_TYPE port in ((FibexSchema.INPUTS)GetInputs(connector)).INPUT_PORT)
+                            AddPortFrame(channel, port, xECUUser.FFrameRxTriggerList, xECURef.RxFrames);
+                    }
+                    FECUListOfChannel[chnIdx].Add(xECURef.reference_ecu_id, xECUUser);
+                    FFlexrayNetObject.channelList[chnIdx].ref_ecu_list.Add(xECURef);
+                }
+            }
+        }
+
+        private static void AddPortFrame(CHANNEL_User AChannel, FibexSchema.ECU_PORT_TYPE APort, Dictionary<string, FRAME_TRIGGER_TYPE> ATriggerList, List<TFrameRef> AFrameRefList)
+        {
+            string triggeringId = (string)GetFrameTriggeringRefId(GetFrameTriggeringRef(APort));
+            FRAME_TRIGGER_TYPE xTrigger;
+            if (!AChannel.FFrameTriggerList.TryGetValue(triggeringId, out xTrigger))
+                return;
+            ATriggerList[triggeringId] = xTrigger;
+            TFrameRef xFrameRef = new TFrameRef();
+            xFrameRef.frame_triggering_id = triggeringId;
+            xFrameRef.frame_id = xTrigger.FFrame != null ? xTrigger.FFrame.ID : "";
+            xFrameRef.timings = xTrigger.FrameTimes;
+            AFrameRefList.Add(xFrameRef);
+        }
+
+        private TSignal LoadSignal(FibexSchema.SIGNAL_TYPE ASignal)
+        {
+            TSignal xSignal = new TSignal();
+            xSignal.id = (string)GetSignalId(ASignal);
+            xSignal.short_name = ASignal.SHORT_NAME;
+            if (!IsNullOrEmptyString(ASignal.DEFAULT_VALUE))
+                xSignal.defaultvalue = ASignal.DEFAULT_VALUE;
+
+            FibexSchema.CODING_TYPE xCoding;
+            if (GetSignalCodingRef(ASignal) != null && FSignalCodingList.TryGetValue((string)GetCodingRefId(GetSignalCodingRef(ASignal)), out xCoding))
+                LoadSignalCoding(xSignal, xCoding);
+
+            if (ASignal.MANUFACTURER_EXTENSION != null)
+            {
+                TSignalAttributes xAttributes = new TSignalAttributes();
+                foreach (LiquidTechnologies.Runtime.Element element in ASignal.MANUFACTURER_EXTENSION.Any)
+                {
+                    string text = (string)GetElementText(element);
+                    switch ((string)ToLowerString(GetElementName(element)))
+                    {
+                        case "gensigdataid": xAttributes.GenSigDataId = text; break;
+                        case "gensigfunctype": xAttributes.GenSigFuncType = text; break;
+                        case "gensigsendtype": xAttributes.GenSigSendType = text; break;
+                        case "gensigstartvalue": xAttributes.GenSigStartValue = text; break;
+                        case "siggroup": xAttributes.SigGroup = text; break;
+                    }
+                }
+                xSignal.signaltype = xAttributes.GenSigFuncType;
+                xSignal.method = xAttributes.GenSigSendType;
+                xSignal.attributes = xAttributes.ToJason();
+            }
+            return xSignal;
+        }
+
+        private void LoadSignalCoding(TSignal ASignal, FibexSchema.CODING_TYPE ACoding)
+        {
+            if (ACoding.CODED_TYPE != null)
+            {
+                ASignal.bit_length = ACoding.CODED_TYPE.BIT_LENGTH;
+                ASignal.coded_type = ACoding.CODED_TYPE.BASE_DATA_TYPE ?? "";
+                ASignal.encoding = ACoding.CODED_TYPE.ENCODING ?? "";
+                ASignal.category = ACoding.CODED_TYPE.CATEGORY ?? "";
+            }
+            if (ACoding.COMPU_METHODS == null || ACoding.COMPU_METHODS.COMPU_METHOD.Count == 0)
+                return;
+
+            UnitSchema.COMPU_METHOD xMethod = ACoding.COMPU_METHODS.COMPU_METHOD[0];
+            ASignal.compu_category = xMethod.CATEGORY ?? "";
+            if (xMethod.PHYS_CONSTRS != null && xMethod.PHYS_CONSTRS.SCALE_CONSTR != null)
+            {
+                ASignal.lowerlimit = xMethod.PHYS_CONSTRS.SCALE_CONSTR.LOWER_LIMIT ?? "";
+                ASignal.upperlimit = xMethod.PHYS_CONSTRS.SCALE_CONSTR.UPPER_LIMIT ?? "";
+            }
+            UnitSchema.UNIT xUnit;
+            if (xMethod.UNIT_REF != null && FUnitRefList.TryGetValue(xMethod.UNIT_REF.ID_REF, out xUnit))
+                ASignal.unit = xUnit.DISPLAY_NAME ?? "";
+            if (xMethod.COMPU_INTERNAL_TO_PHYS == null || xMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES == null)
+                return;
+
+            foreach (UnitSchema.COMPU_SCALE xScale in xMethod.COMPU_INTERNAL_TO_PHYS.COMPU_SCALES.COMPU_SCALE)
+            {
+                if (ASignal.compu_category == "LINEAR" && xScale.COMPU_RATIONAL_COEFFS != null)
+                {
+                    ASignal.factor = xScale.COMPU_RATIONAL_COEFFS.COMPU_NUMERATOR.V[1];
+                    ASignal.offset = xScale.COMPU_RATIONAL_COEFFS.COMPU_NUMERATOR.V[0];
+                    ASignal.denominator = xScale.COMPU_RATIONAL_COEFFS.COMPU_DENOMINATOR.V[0];
+                    break;
+                }
+                if (ASignal.compu_category == "TEXTTABLE" && xScale.COMPU_CONST != null)
+                    ASignal.texttable.Add(new TEXT_NODE(xScale.LOWER_LIMIT, xScale.UPPER_LIMIT, xScale.COMPU_CONST.VT));
+            }
+        }
+
+        private static TPDU LoadPdu(FibexSchema.PDU_TYPE APdu)
+        {
+            TPDU xPDU = new TPDU();
+            xPDU.id = (string)GetPduId(APdu);
+            xPDU.short_name = (string)GetPduShortName(APdu);
+            if (APdu.DESC.Count > 0)
+                xPDU.description = (string)GetDescPrimitiveValue(APdu.DESC[0]);
+            xPDU.pdu_type = GetPduType(APdu).ToString();
+            xPDU.byte_length = GetPduByteLength(APdu);
+
+            object choice = GetPduTypeChoice(APdu);
+            if (choice == null)
+                return xPDU;
+            if (GetSignalInstances(choice) != null)
+            {
+                foreach (FibexSchema.SIGNAL_INSTANCE_TYPE instance in ((FibexSchema.SIGNAL_INSTANCES)GetSignalInstances(choice)).SIGNAL_INSTANCE)
+                {
+                    TSignalRef xSignalRef = new TSignalRef();
+                    xSignalRef.signal_ref_id = (string)GetSignalRefId(GetSignalInstanceSignalRef(instance));
+                    object choiceSeq = GetSignalInstanceTypeChoiceSeq(GetSignalInstanceTypeChoice(instance));
+                    xSignalRef.bit_position = GetBitPosition(choiceSeq);
+                    xSignalRef.is_high_low_byte_order = IsHighLowByteOrder(choiceSeq);
+                    xPDU.signal_instances.Add(xSignalRef);
+                }
+            }
+
+            FibexSchema.MULTIPLEXER_TYPE multiplexer = ((FibexSchema.PDU_TYPE_Type_Seq_Choice)choice).MULTIPLEXER;
+            if (multiplexer == null)
+                return xPDU;
+            object switchValue = GetSwitch(multiplexer);
+            xPDU.switch_name = (string)GetSwitchShortName(switchValue);
+            xPDU.switch_bit_length = GetSwitchBitLength(switchValue);
+            object switchSeq = GetSwitchChoiceSeq(GetSwitchTypeChoice(switchValue));
+            xPDU.switch_bit_position = GetBitPosition(switchSeq);
+            xPDU.switch_is_high_low_byte_order = IsHighLowByteOrder(switchSeq);
+            foreach (FibexSchema.SWITCHED_PDU_INSTANCE switchedPdu in ((FibexSchema.SWITCHED_PDU_INSTANCES)GetSwitchedPduInstances(GetDynamicPart(multiplexer))).SWITCHED_PDU_INSTANCE)
+            {
+                PDUSwitchedInstance xSwitched = new PDUSwitchedInstance();
+                xSwitched.id = (string)GetSwitchedPduId(switchedPdu);
+                xSwitched.pdu_ref_id = (string)GetPduRefId(GetSwitchedPduRef(switchedPdu));
+                xSwitched.switch_code = GetSwitchCode(switchedPdu);
+                xPDU.switched_pdu_instances.Add(xSwitched);
+            }
+            return xPDU;
+        }
+
+        private static TFrame LoadFrame(FibexSchema.FRAME_TYPE AFrame)
+        {
+            TFrame xFrame = new TFrame();
+            xFrame.id = (string)GetFrameId(AFrame);
+            xFrame.short_name = (string)GetFrameShortName(AFrame);
+            xFrame.byte_length = GetFrameByteLength(AFrame);
+            if (GetFramePduInstances(AFrame) == null)
+                return xFrame;
+            foreach (FibexSchema.PDU_INSTANCE_TYPE instance in ((FibexSchema.PDU_INSTANCES)GetFramePduInstances(AFrame)).PDU_INSTANCE)
+            {
+                TFrame.TPDUInstance xInstance = new TFrame.TPDUInstance();
+                xInstance.pdu_ref_id = (string)GetPduRefId(GetPduInstanceRef(instance));
+                object choiceSeq = GetPduInstanceChoiceSeq(GetPduInstanceTypeChoice(instance));
+                xInstance.bit_position = GetBitPosition(choiceSeq);
+                xInstance.is_high_low_byte_order = IsHighLowByteOrder(choiceSeq);
+                xFrame.pdu_instances.Add(xInstance);
+            }
+            return xFrame;
+        }
+
+        internal FibexSchema.ICONNECTOR_TYPE FindConnector(FibexSchema.ECU_TYPE AECU, string AChannelId)
         {
             if (AECU.CONNECTORS != null)
             {

@@ -17,4 +17,22 @@ namespace SolvaNix
             RxFrames = new List<TFrameRef>();
         }
     }
+
+    public class TFrameRef
+    {
+        public string frame_triggering_id;
+        public string frame_id;
+        public List<FrameTiming1> timings;
+    }
+
+    public class TECU
+    {
+        public string id;
+        public string short_name;
+        public List<string> wake_up_channels;
+        public TECU()
+        {
+            wake_up_channels = new List<string>();
+        }
+    }
 }

@@ -191,10 +191,16 @@ namespace SolvaNix
 
         void Exit_Click(Object o, EventArgs s)
         {
+            Close();
         }
 
         void refreshToolStripMenuItem_Click(Object o, EventArgs s)
         {
+            if (File.Exists(_FibexFilePath))
+            {
+                _uFibex = fibexFactory.LoadFibexFile(_FibexFilePath, ref _TheFIBEXproject);
+                ShowCommunicationMatrix(null, null);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -383,6 +389,7 @@ namespace SolvaNix
             exportToJSONToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1698);
             exportToJSONToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
             exportToJSONToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1754);
+            exportToJSONToolStripMenuItem.Click += new System.EventHandler(ExportToJson_Click);
 
             toolStripMenuItem2.Name = Localization.FeatureGate.ErCCW6PwlG(1776);
             toolStripMenuItem2.Size = new System.Drawing.Size(42, 21);
