@@ -191,7 +191,7 @@ namespace SolvaNix
             ATriggerList[triggeringId] = xTrigger;
             TFrameRef xFrameRef = new TFrameRef();
             xFrameRef.frame_triggering_id = triggeringId;
-            xFrameRef.frame_id = xTrigger.FFrame != null ? xTrigger.FFrame.ID : "";
+            xFrameRef.frame_id = xTrigger.FFrame.ID;
             xFrameRef.timings = xTrigger.FrameTimes;
             AFrameRefList.Add(xFrameRef);
         }

@@ -43,11 +43,10 @@ namespace LiquidTechnologies.Runtime
     }
 
     // An element kept as it is, where the schema allows any content (fx:MANUFACTURER-EXTENSION).
-    public class Element : XmlObjectInterface
+    public class Element
     {
         public string Name { get; internal set; }
         public string Text { get; internal set; }
-        public string Namespace { get; internal set; }
     }
 
     // xs:integer
@@ -182,7 +181,7 @@ namespace fibex4flexrayLib
 
             MemberInfo any = Members(target.GetType()).FirstOrDefault(m => MemberType(m) == typeof(XmlCollection<Element>));
             if (any != null)
-                ((XmlCollectionBase)Get(target, any)).Add(new Element { Name = child.LocalName, Text = child.InnerText, Namespace = child.NamespaceURI });
+                ((XmlCollectionBase)Get(target, any)).Add(new Element { Name = child.LocalName, Text = child.InnerText });
             else if (!context.IgnoreUnknownElements)
                 context.Report("Unknown element " + child.Name + " in " + target.GetType().Name);
         }
