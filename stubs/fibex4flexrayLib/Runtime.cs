@@ -118,7 +118,11 @@ namespace fibex4flexrayLib
                     continue;
                 MemberInfo member = FindMember(target.GetType(), attribute.LocalName);
                 if (member != null)
-                    Assign(target, member, attribute.Value, element.Name + "/@" + attribute.Name, context);
+                {
+                    object value = ParseOrReport(MemberType(member), attribute.Value, element.Name + "/@" + attribute.Name, context);
+                    if (value != null)
+                        Set(target, member, value);
+                }
                 else if (!context.IgnoreUnknownAttributes)
                     context.Report("Unknown attribute " + attribute.Name + " in " + element.Name);
             }
@@ -141,15 +145,11 @@ namespace fibex4flexrayLib
                     if (item != null)
                         ((XmlCollectionBase)Get(target, member)).Add(item);
                 }
-                else if (IsComplex(MemberType(member)))
+                else
                 {
                     object value = Value(MemberType(member), child, context);
                     if (value != null)
                         Set(target, member, value);
-                }
-                else
-                {
-                    Assign(target, member, child.InnerText, child.Name, context);
                 }
                 MemberInfo choice = FindMember(target.GetType(), "ChoiceSelectedElement");
                 if (choice != null)
@@ -200,14 +200,7 @@ namespace fibex4flexrayLib
         private static object Value(Type type, XmlElement element, SerializationContext context)
         {
             if (!IsComplex(type))
-            {
-                try { return Parse(type, element.InnerText); }
-                catch (Exception e)
-                {
-                    context.Report("Invalid value '" + element.InnerText + "' in " + element.Name + ": " + e.GetBaseException().Message);
-                    return null;
-                }
-            }
+                return ParseOrReport(type, element.InnerText, element.Name, context);
             Type actual = type;
             XmlAttribute xsiType = element.GetAttributeNode("type", XsiNamespace);
             if (xsiType != null)
@@ -227,15 +220,17 @@ namespace fibex4flexrayLib
             return value;
         }
 
-        private static void Assign(object target, MemberInfo member, string text, string name, SerializationContext context)
+        // The parsed value, or null when the text does not parse: reported, and the member is left unset.
+        private static object ParseOrReport(Type type, string text, string name, SerializationContext context)
         {
             try
             {
-                Set(target, member, Parse(MemberType(member), text));
+                return Parse(type, text);
             }
             catch (Exception e)
             {
                 context.Report("Invalid value '" + text + "' in " + name + ": " + e.GetBaseException().Message);
+                return null;
             }
         }
 
