@@ -205,7 +205,8 @@ namespace SolvaNix
                 xSignal.defaultvalue = ASignal.DEFAULT_VALUE;
 
             FibexSchema.CODING_TYPE xCoding;
-            if (GetSignalCodingRef(ASignal) != null && FSignalCodingList.TryGetValue((string)GetCodingRefId(GetSignalCodingRef(ASignal)), out xCoding))
+            object codingRef = GetSignalCodingRef(ASignal);
+            if (codingRef != null && FSignalCodingList.TryGetValue((string)GetCodingRefId(codingRef), out xCoding))
                 LoadSignalCoding(xSignal, xCoding);
 
             if (ASignal.MANUFACTURER_EXTENSION != null)
