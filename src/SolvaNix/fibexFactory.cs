@@ -26,6 +26,7 @@ namespace SolvaNix
             context.IgnoreMissingChoice = true;
             context.PersistUnknownAttributes = true;
             context.PersistUnknownElements = true;
+            context.SerializationError -= new SerializationContext.SerializationErrorEvent(OnSerializationError);
             context.SerializationError += new SerializationContext.SerializationErrorEvent(OnSerializationError);
             if (!string.IsNullOrEmpty(inlineSchema))
             {

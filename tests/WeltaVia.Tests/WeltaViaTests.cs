@@ -152,54 +152,83 @@ namespace WeltaVia.Tests
             }
         }
 
-        // Answers the file dialog that the next click opens as a person would: types the path and presses Open.
-        private static void AnswerFileDialog(Form form, string path)
+        // Answers the next dialog over the form as a person would.
+        private static void AnswerDialog(Form form, Action<Form> answerIt)
         {
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
             answer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Visible);
                 if (dialog == null)
                     return;
                 answer.Stop();
-                Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                Descendants(dialog).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                answerIt(dialog);
             };
             answer.Start();
+        }
+
+        // The file dialog: types the path and presses Open; then answers the dialog after it, if asked.
+        private static void AnswerFileDialog(Form form, string path, Action<Form> answerNext = null)
+        {
+            Get<OpenFileDialog>(form, "openFileDialog1").InitialDirectory = Path.GetDirectoryName(path);
+            AnswerDialog(form, dialog =>
+            {
+                Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Descendants(dialog).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                if (answerNext != null)
+                    AnswerDialog(form, answerNext);
+            });
         }
 
         [Fact]
         public void OpeningAFileFromTheToolbarShowsItsMatrix()
         {
+            string noVersion = Path.Combine(workDir, "noversion.xml");
+            File.WriteAllText(noVersion, File.ReadAllText(Sample).Replace(" VERSION=\"3.1.0\"", ""));
             using (frmWeltaVia form = OpenWindow(""))
             {
                 Assert.Equal("WeltaVia FIBEX Explorer", form.Text);
+                Get<ToolStripMenuItem>(form, "exportToJSONToolStripMenuItem").PerformClick();
+                Assert.Empty(Directory.GetFiles(workDir, "*.json"));
+
                 AnswerFileDialog(form, Sample);
                 Get<ToolStripButton>(form, "openFibexFile").PerformClick();
                 Assert.Equal("WeltaVia - " + Sample, form.Text);
                 Assert.Equal(2, Get<TreeView>(Shown(form), "treeView1").Nodes.Count);
+
+                AnswerFileDialog(form, noVersion);
+                Get<ToolStripButton>(form, "openFibexFile").PerformClick();
+                Assert.Equal("WeltaVia - " + noVersion, form.Text);
             }
         }
 
         [Fact]
         public void OpeningAFibex2FileHandsItToTheFibex2Explorer()
         {
-            string old = Path.Combine(workDir, "old.xml");
+            string old = Path.Combine(workDir, "old fibex.xml");
             File.WriteAllText(old, "<fx:FIBEX xmlns:fx=\"http://www.asam.net/xml/fbx\" VERSION=\"2.0.1\"/>");
             // WeltaVia starts BaseDirectory + "FibexExplorer2.exe"; the test host's BaseDirectory, unlike WeltaVia.exe's, has no trailing separator.
             string explorer = AppDomain.CurrentDomain.BaseDirectory + "FibexExplorer2.exe";
-            if (!File.Exists(explorer))
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FibexExplorer2.exe"), explorer);
+            string built = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FibexExplorer2.exe");
+            if (explorer != built)
+                File.Copy(built, explorer, true);
             string log = Path.Combine(Path.GetDirectoryName(explorer), "FibexExplorer2.log");
             File.Delete(log);
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             using (frmWeltaVia form = OpenWindow(""))
             {
+                // Not in the working folder: the window stays and says so.
+                string message = null;
+                AnswerFileDialog(form, old, dialog => { message = Get<string>(dialog, "msgbox_text"); dialog.Close(); });
+                Get<ToolStripMenuItem>(form, "loadFibexToolStripMenuItem").PerformClick();
+                Assert.Equal("FibexExplorer2.exe was not found.", message);
+                Assert.False(form.IsDisposed);
+
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 AnswerFileDialog(form, old);
                 Get<ToolStripMenuItem>(form, "loadFibexToolStripMenuItem").PerformClick();
                 for (int i = 0; i < 100 && !File.Exists(log); i++)
                     Thread.Sleep(100);
-                Assert.Equal("FibexExplorer2 started with: " + old + " FibexExplorer2.json True", File.ReadAllText(log).Trim());
+                Assert.Equal("FibexExplorer2 started with: " + old + "|FibexExplorer2.json|True", File.ReadAllText(log).Trim());
                 Assert.Equal("WeltaVia FIBEX Explorer", form.Text);
             }
         }

@@ -85,6 +85,11 @@ namespace SolvaNix
                 {
                     proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.ErCCW6PwlG(70);
                 }
+                else
+                {
+                    MessageBox.Show(Localization.FeatureGate.ErCCW6PwlG(70) + " was not found.");
+                    return;
+                }
 
                 Application.Exit();
             }
@@ -94,9 +99,14 @@ namespace SolvaNix
                 {
                     proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.ErCCW6PwlG(168);
                 }
+                else
+                {
+                    MessageBox.Show(Localization.FeatureGate.ErCCW6PwlG(168) + " was not found.");
+                    return;
+                }
             }
 
-            proc.StartInfo.Arguments = OpenedFilePath + Localization.FeatureGate.ErCCW6PwlG(212);
+            proc.StartInfo.Arguments = "\"" + OpenedFilePath + "\"" + Localization.FeatureGate.ErCCW6PwlG(212);
 
             proc.Start();
 
@@ -128,8 +138,8 @@ namespace SolvaNix
 
             if (rootNode != null)
             {
-                if (rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)].Value == Localization.FeatureGate.ErCCW6PwlG(274)
-                    || rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)].Value == Localization.FeatureGate.ErCCW6PwlG(290))
+                if (rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)]?.Value == Localization.FeatureGate.ErCCW6PwlG(274)
+                    || rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)]?.Value == Localization.FeatureGate.ErCCW6PwlG(290))
                 {
                     SelectedIdx = 2;
                 }
@@ -169,6 +179,11 @@ namespace SolvaNix
 
         void ExportToJson_Click(Object o, EventArgs s)
         {
+            if (_uFibex == null)
+            {
+                return;
+            }
+
             String jstring = _uFibex.FFlexrayNetObject.ToJason(false);
             String configfilename = Localization.FeatureGate.ErCCW6PwlG(304) + Path.GetFileNameWithoutExtension(_FibexFilePath) +
                 Localization.FeatureGate.ErCCW6PwlG(350);

@@ -53,6 +53,7 @@ namespace ExplorerApp
                 catch (Exception e)
                 {
                     Console.WriteLine("Fibex File Process has completed with Error: " + e.Message.ToString());
+                    Environment.ExitCode = 1;
                 }    
             }
         }

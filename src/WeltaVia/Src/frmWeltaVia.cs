@@ -99,6 +99,7 @@ namespace CodingUnitLoader
         {
             FIBEX ffibex = (FIBEX)fibexObject;
             ACodingList.Clear();
+            FUnitRefList.Clear();
             if (ffibex.PROCESSING_INFORMATION == null)
                 return;
             CODINGS codingdsLs = ffibex.PROCESSING_INFORMATION.CODINGS;
@@ -108,7 +109,6 @@ namespace CodingUnitLoader
                 ACodingList.Add(coding_Type.ID, coding_Type);     
             }
 
-            FUnitRefList.Clear();
             if (ffibex.PROCESSING_INFORMATION.UNIT_SPEC != null)
             {
                 UnitSchema.UNITS unitsLs = ffibex.PROCESSING_INFORMATION.UNIT_SPEC.UNITS;
