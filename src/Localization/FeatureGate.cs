@@ -125,7 +125,7 @@ namespace Localization
             { 4728, "fx:OUTPUTS" },
         };
 
-        public static string ErCCW6PwlG(int id)
+        public static string GetString(int id)
         {
             return Strings[id];
         }

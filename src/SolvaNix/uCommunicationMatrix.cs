@@ -70,7 +70,7 @@ namespace SolvaNix
             treeView1.Nodes.Clear();
             for (netIdx = 0; netIdx < FFibexObject.FFlexrayNetObject.channelList.Count;netIdx++)
             {
-                xChannelItem = treeView1.Nodes.Add(FFibexObject.FFlexrayNetObject.channelList[netIdx].short_name + Localization.FeatureGate.ErCCW6PwlG(2184) + FFibexObject.FFlexrayNetObject.channelList[netIdx].flexray_channel_name + Localization.FeatureGate.ErCCW6PwlG(2192));
+                xChannelItem = treeView1.Nodes.Add(FFibexObject.FFlexrayNetObject.channelList[netIdx].short_name + Localization.FeatureGate.GetString(2184) + FFibexObject.FFlexrayNetObject.channelList[netIdx].flexray_channel_name + Localization.FeatureGate.GetString(2192));
                 xChannelItem.Tag = netIdx;
             }
             treeView1.ExpandAll();
@@ -97,7 +97,7 @@ namespace SolvaNix
             xClusterNode = new uDefTreeview(ENODELAYER.EN_IDLE, FFibexObject.FClusterName);
             treeView2.Nodes.Add(xClusterNode);
 
-            FSignalNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_Signal" + FFibexObject.uSignalList.Count.ToString() + Localization.FeatureGate.ErCCW6PwlG(2218));
+            FSignalNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_Signal" + FFibexObject.uSignalList.Count.ToString() + Localization.FeatureGate.GetString(2218));
             xClusterNode.Nodes.Add(FSignalNode);
             foreach(string signalname in FFibexObject.uSignalList.Keys)
             {
@@ -108,7 +108,7 @@ namespace SolvaNix
                 xSignalSeries_Node.Tag = signalname;
             }
 
-            FSignalGroupNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_SignalGroup:" + FFibexObject.uSignalGroupList.Count.ToString() + Localization.FeatureGate.ErCCW6PwlG(2218));
+            FSignalGroupNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_SignalGroup:" + FFibexObject.uSignalGroupList.Count.ToString() + Localization.FeatureGate.GetString(2218));
             xClusterNode.Nodes.Add(FSignalGroupNode);
             foreach (string signalgroup in FFibexObject.uSignalGroupList.Keys)
             {
@@ -128,7 +128,7 @@ namespace SolvaNix
                 }
             }
 
-            xPDUNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_PDU:" + FFibexObject.uFPDUList.Count.ToString() + Localization.FeatureGate.ErCCW6PwlG(2218));
+            xPDUNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_PDU:" + FFibexObject.uFPDUList.Count.ToString() + Localization.FeatureGate.GetString(2218));
             xClusterNode.Nodes.Add(xPDUNode);
             foreach (string pdu in FFibexObject.uFPDUList.Keys)
             {
@@ -139,7 +139,7 @@ namespace SolvaNix
                 xPDUSeries_Node.Tag = pdu;
             }
 
-            xFrameNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_Frame:" + FFibexObject.FFrameList.Count.ToString() + Localization.FeatureGate.ErCCW6PwlG(2218));
+            xFrameNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_Frame:" + FFibexObject.FFrameList.Count.ToString() + Localization.FeatureGate.GetString(2218));
             xClusterNode.Nodes.Add(xFrameNode);
             foreach(string frame in FFibexObject.FFrameList.Keys)
             {
@@ -163,7 +163,7 @@ namespace SolvaNix
             }
 
             uDefTreeview xChannelNode;
-            xChannelNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_ECU:" + FFibexObject.FECUListOfChannel[AChnIndex].Count.ToString() + Localization.FeatureGate.ErCCW6PwlG(2218));
+            xChannelNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_ECU:" + FFibexObject.FECUListOfChannel[AChnIndex].Count.ToString() + Localization.FeatureGate.GetString(2218));
             xClusterNode.Nodes.Add(xChannelNode);
             xECUList = FFibexObject.FECUListOfChannel[AChnIndex];
             foreach (string ecu in xECUList.Keys)
@@ -377,10 +377,10 @@ namespace SolvaNix
             DisplayProperty("CodeType", ASignalObject.coded_type.ToString());
             DisplayProperty("Encoding", ASignalObject.encoding.ToString());
             DisplayProperty("Category", ASignalObject.category.ToString());
-            DisplayProperty(Localization.FeatureGate.ErCCW6PwlG(2670), ASignalObject.compu_category.ToString());
+            DisplayProperty(Localization.FeatureGate.GetString(2670), ASignalObject.compu_category.ToString());
 
             xspaceStr = ASignalObject.compu_category;
-            if (xspaceStr == Localization.FeatureGate.ErCCW6PwlG(2698))
+            if (xspaceStr == Localization.FeatureGate.GetString(2698))
             {
                 DisplayProperty("LowerLimit", ASignalObject.lowerlimit.ToString());
                 DisplayProperty("UpperLimit", ASignalObject.upperlimit.ToString());
@@ -393,13 +393,13 @@ namespace SolvaNix
                 xfactor = ASignalObject.factor;
                 xoffset = ASignalObject.offset;
                 xdenominator = ASignalObject.denominator;
-                DisplayProperty("Coefficient", Localization.FeatureGate.ErCCW6PwlG(2930) + xfactor.ToString() + Localization.FeatureGate.ErCCW6PwlG(2956) + xoffset.ToString() + Localization.FeatureGate.ErCCW6PwlG(2966) + xdenominator.ToString());
+                DisplayProperty("Coefficient", Localization.FeatureGate.GetString(2930) + xfactor.ToString() + Localization.FeatureGate.GetString(2956) + xoffset.ToString() + Localization.FeatureGate.GetString(2966) + xdenominator.ToString());
             }
-            else if (xspaceStr == Localization.FeatureGate.ErCCW6PwlG(2770))
+            else if (xspaceStr == Localization.FeatureGate.GetString(2770))
             {
                 for (radixIdx = 0; radixIdx < ASignalObject.texttable.Count; radixIdx++)
                 {
-                    DisplayProperty(Localization.FeatureGate.ErCCW6PwlG(2974), ASignalObject.texttable[radixIdx].value_lower.ToString());
+                    DisplayProperty(Localization.FeatureGate.GetString(2974), ASignalObject.texttable[radixIdx].value_lower.ToString());
                     DisplayProperty("TextValue", ASignalObject.texttable[radixIdx].textvalue);
                 }
             }
@@ -458,7 +458,7 @@ namespace SolvaNix
             this.panel1.Controls.Add(this.panel3);
             this.panel1.Dock = DockStyle.Left;
             this.panel1.Location = new Point(0, 0);
-            this.panel1.Name = Localization.FeatureGate.ErCCW6PwlG(3050);
+            this.panel1.Name = Localization.FeatureGate.GetString(3050);
             this.panel1.Size = new Size(277, 552);
             this.panel1.TabIndex = 0;
             // 
@@ -468,7 +468,7 @@ namespace SolvaNix
             this.treeView1.ImageIndex = 0;
             this.treeView1.ImageList = this.imageList1;
             this.treeView1.Location = new Point(0, 27);
-            this.treeView1.Name = Localization.FeatureGate.ErCCW6PwlG(3068);
+            this.treeView1.Name = Localization.FeatureGate.GetString(3068);
             this.treeView1.SelectedImageIndex = 0;
             this.treeView1.Size = new Size(277, 134);
             this.treeView1.TabIndex = 4;
@@ -476,21 +476,21 @@ namespace SolvaNix
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((ImageListStreamer)(resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(3090))));
+            this.imageList1.ImageStream = ((ImageListStreamer)(resources.GetObject(Localization.FeatureGate.GetString(3090))));
             this.imageList1.TransparentColor = Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, Localization.FeatureGate.ErCCW6PwlG(3138));
-            this.imageList1.Images.SetKeyName(1, Localization.FeatureGate.ErCCW6PwlG(3196));
-            this.imageList1.Images.SetKeyName(2, Localization.FeatureGate.ErCCW6PwlG(3260));
-            this.imageList1.Images.SetKeyName(3, Localization.FeatureGate.ErCCW6PwlG(3290));
-            this.imageList1.Images.SetKeyName(4, Localization.FeatureGate.ErCCW6PwlG(3336));
-            this.imageList1.Images.SetKeyName(5, Localization.FeatureGate.ErCCW6PwlG(3434));
-            this.imageList1.Images.SetKeyName(6, Localization.FeatureGate.ErCCW6PwlG(3460));
-            this.imageList1.Images.SetKeyName(7, Localization.FeatureGate.ErCCW6PwlG(3484));
-            this.imageList1.Images.SetKeyName(8, Localization.FeatureGate.ErCCW6PwlG(3544));
-            this.imageList1.Images.SetKeyName(9, Localization.FeatureGate.ErCCW6PwlG(3686));
-            this.imageList1.Images.SetKeyName(10, Localization.FeatureGate.ErCCW6PwlG(3752));
-            this.imageList1.Images.SetKeyName(11, Localization.FeatureGate.ErCCW6PwlG(3818));
-            this.imageList1.Images.SetKeyName(12, Localization.FeatureGate.ErCCW6PwlG(3874));
+            this.imageList1.Images.SetKeyName(0, Localization.FeatureGate.GetString(3138));
+            this.imageList1.Images.SetKeyName(1, Localization.FeatureGate.GetString(3196));
+            this.imageList1.Images.SetKeyName(2, Localization.FeatureGate.GetString(3260));
+            this.imageList1.Images.SetKeyName(3, Localization.FeatureGate.GetString(3290));
+            this.imageList1.Images.SetKeyName(4, Localization.FeatureGate.GetString(3336));
+            this.imageList1.Images.SetKeyName(5, Localization.FeatureGate.GetString(3434));
+            this.imageList1.Images.SetKeyName(6, Localization.FeatureGate.GetString(3460));
+            this.imageList1.Images.SetKeyName(7, Localization.FeatureGate.GetString(3484));
+            this.imageList1.Images.SetKeyName(8, Localization.FeatureGate.GetString(3544));
+            this.imageList1.Images.SetKeyName(9, Localization.FeatureGate.GetString(3686));
+            this.imageList1.Images.SetKeyName(10, Localization.FeatureGate.GetString(3752));
+            this.imageList1.Images.SetKeyName(11, Localization.FeatureGate.GetString(3818));
+            this.imageList1.Images.SetKeyName(12, Localization.FeatureGate.GetString(3874));
             // 
             // panel2
             // 
@@ -498,7 +498,7 @@ namespace SolvaNix
             this.panel2.Controls.Add(this.pictureBox1);
             this.panel2.Dock = DockStyle.Top;
             this.panel2.Location = new Point(0, 0);
-            this.panel2.Name = Localization.FeatureGate.ErCCW6PwlG(3938);
+            this.panel2.Name = Localization.FeatureGate.GetString(3938);
             this.panel2.Size = new Size(277, 27);
             this.panel2.TabIndex = 3;
             // 
@@ -506,16 +506,16 @@ namespace SolvaNix
             // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(25, 5);
-            this.label1.Name = Localization.FeatureGate.ErCCW6PwlG(3962);
+            this.label1.Name = Localization.FeatureGate.GetString(3962);
             this.label1.Size = new Size(113, 12);
             this.label1.TabIndex = 1;
-            this.label1.Text = Localization.FeatureGate.ErCCW6PwlG(3986);
+            this.label1.Text = Localization.FeatureGate.GetString(3986);
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = ((Image)(resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(4026))));
+            this.pictureBox1.Image = ((Image)(resources.GetObject(Localization.FeatureGate.GetString(4026))));
             this.pictureBox1.Location = new Point(3, 5);
-            this.pictureBox1.Name = Localization.FeatureGate.ErCCW6PwlG(4064);
+            this.pictureBox1.Name = Localization.FeatureGate.GetString(4064);
             this.pictureBox1.Size = new Size(16, 16);
             this.pictureBox1.TabIndex = 0;
             this.pictureBox1.TabStop = false;
@@ -524,7 +524,7 @@ namespace SolvaNix
             // 
             this.splitter1.Dock = DockStyle.Bottom;
             this.splitter1.Location = new Point(0, 161);
-            this.splitter1.Name = Localization.FeatureGate.ErCCW6PwlG(4090);
+            this.splitter1.Name = Localization.FeatureGate.GetString(4090);
             this.splitter1.Size = new Size(277, 3);
             this.splitter1.TabIndex = 1;
             this.splitter1.TabStop = false;
@@ -534,7 +534,7 @@ namespace SolvaNix
             this.panel3.Controls.Add(this.tabControl2);
             this.panel3.Dock = DockStyle.Bottom;
             this.panel3.Location = new Point(0, 164);
-            this.panel3.Name = Localization.FeatureGate.ErCCW6PwlG(4112);
+            this.panel3.Name = Localization.FeatureGate.GetString(4112);
             this.panel3.Size = new Size(277, 388);
             this.panel3.TabIndex = 0;
             // 
@@ -544,7 +544,7 @@ namespace SolvaNix
             this.tabControl2.Controls.Add(this.tabPage3);
             this.tabControl2.Dock = DockStyle.Fill;
             this.tabControl2.Location = new Point(0, 0);
-            this.tabControl2.Name = Localization.FeatureGate.ErCCW6PwlG(4142);
+            this.tabControl2.Name = Localization.FeatureGate.GetString(4142);
             this.tabControl2.SelectedIndex = 0;
             this.tabControl2.Size = new Size(277, 388);
             this.tabControl2.TabIndex = 0;
@@ -553,7 +553,7 @@ namespace SolvaNix
             // 
             this.tabPage2.Controls.Add(this.listView2);
             this.tabPage2.Location = new Point(4, 22);
-            this.tabPage2.Name = Localization.FeatureGate.ErCCW6PwlG(4168);
+            this.tabPage2.Name = Localization.FeatureGate.GetString(4168);
             this.tabPage2.Padding = new Padding(3);
             this.tabPage2.Size = new Size(269, 362);
             this.tabPage2.TabIndex = 0;
@@ -565,7 +565,7 @@ namespace SolvaNix
             this.listView2.Dock = DockStyle.Fill;
             this.listView2.HideSelection = false;
             this.listView2.Location = new Point(3, 3);
-            this.listView2.Name = Localization.FeatureGate.ErCCW6PwlG(4198);
+            this.listView2.Name = Localization.FeatureGate.GetString(4198);
             this.listView2.Size = new Size(263, 356);
             this.listView2.TabIndex = 0;
             this.listView2.UseCompatibleStateImageBehavior = false;
@@ -574,17 +574,17 @@ namespace SolvaNix
             // tabPage3
             // 
             this.tabPage3.Location = new Point(4, 22);
-            this.tabPage3.Name = Localization.FeatureGate.ErCCW6PwlG(4238);
+            this.tabPage3.Name = Localization.FeatureGate.GetString(4238);
             this.tabPage3.Padding = new Padding(3);
             this.tabPage3.Size = new Size(269, 362);
             this.tabPage3.TabIndex = 1;
-            this.tabPage3.Text = Localization.FeatureGate.ErCCW6PwlG(4260);
+            this.tabPage3.Text = Localization.FeatureGate.GetString(4260);
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
             // splitter2
             // 
             this.splitter2.Location = new Point(277, 0);
-            this.splitter2.Name = Localization.FeatureGate.ErCCW6PwlG(4276);
+            this.splitter2.Name = Localization.FeatureGate.GetString(4276);
             this.splitter2.Size = new Size(3, 552);
             this.splitter2.TabIndex = 1;
             this.splitter2.TabStop = false;
@@ -594,7 +594,7 @@ namespace SolvaNix
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Dock = DockStyle.Fill;
             this.tabControl1.Location = new Point(280, 0);
-            this.tabControl1.Name = Localization.FeatureGate.ErCCW6PwlG(4298);
+            this.tabControl1.Name = Localization.FeatureGate.GetString(4298);
             this.tabControl1.SelectedIndex = 0;
             this.tabControl1.Size = new Size(799, 552);
             this.tabControl1.TabIndex = 3;
@@ -603,11 +603,11 @@ namespace SolvaNix
             // 
             this.tabPage1.Controls.Add(this.treeView2);
             this.tabPage1.Location = new Point(4, 22);
-            this.tabPage1.Name = Localization.FeatureGate.ErCCW6PwlG(4316);
+            this.tabPage1.Name = Localization.FeatureGate.GetString(4316);
             this.tabPage1.Padding = new Padding(3);
             this.tabPage1.Size = new Size(791, 526);
             this.tabPage1.TabIndex = 0;
-            this.tabPage1.Text = Localization.FeatureGate.ErCCW6PwlG(4342);
+            this.tabPage1.Text = Localization.FeatureGate.GetString(4342);
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
             // treeView2
@@ -616,7 +616,7 @@ namespace SolvaNix
             this.treeView2.ImageIndex = 0;
             this.treeView2.ImageList = this.imageList1;
             this.treeView2.Location = new Point(3, 3);
-            this.treeView2.Name = Localization.FeatureGate.ErCCW6PwlG(4378);
+            this.treeView2.Name = Localization.FeatureGate.GetString(4378);
             this.treeView2.SelectedImageIndex = 0;
             this.treeView2.Size = new Size(785, 520);
             this.treeView2.TabIndex = 3;
@@ -630,7 +630,7 @@ namespace SolvaNix
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.splitter2);
             this.Controls.Add(this.panel1);
-            this.Name = Localization.FeatureGate.ErCCW6PwlG(4402);
+            this.Name = Localization.FeatureGate.GetString(4402);
             this.Size = new Size(1079, 552);
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);

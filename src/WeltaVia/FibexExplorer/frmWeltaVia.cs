@@ -52,7 +52,7 @@ namespace SolvaNix
             {
                 _FibexFilePath = utilGlobal.StartupFibexFilePath;
                 _uFibex = fibexFactory.LoadFibexFile(utilGlobal.StartupFibexFilePath, ref _TheFIBEXproject);
-                Text = Localization.FeatureGate.ErCCW6PwlG(0) + _FibexFilePath;
+                Text = Localization.FeatureGate.GetString(0) + _FibexFilePath;
                 ShowCommunicationMatrix(null, null);
             }
         }
@@ -81,13 +81,13 @@ namespace SolvaNix
 
             if (SelectedIndex == 2)
             {
-                if (File.Exists(Localization.FeatureGate.ErCCW6PwlG(16)))
+                if (File.Exists(Localization.FeatureGate.GetString(16)))
                 {
-                    proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.ErCCW6PwlG(70);
+                    proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.GetString(70);
                 }
                 else
                 {
-                    MessageBox.Show(Localization.FeatureGate.ErCCW6PwlG(70) + " was not found.");
+                    MessageBox.Show(Localization.FeatureGate.GetString(70) + " was not found.");
                     return;
                 }
 
@@ -95,18 +95,18 @@ namespace SolvaNix
             }
             else if (SelectedIndex == 3)
             {
-                if (File.Exists(Localization.FeatureGate.ErCCW6PwlG(122)))
+                if (File.Exists(Localization.FeatureGate.GetString(122)))
                 {
-                    proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.ErCCW6PwlG(168);
+                    proc.StartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory + Localization.FeatureGate.GetString(168);
                 }
                 else
                 {
-                    MessageBox.Show(Localization.FeatureGate.ErCCW6PwlG(168) + " was not found.");
+                    MessageBox.Show(Localization.FeatureGate.GetString(168) + " was not found.");
                     return;
                 }
             }
 
-            proc.StartInfo.Arguments = "\"" + OpenedFilePath + "\"" + Localization.FeatureGate.ErCCW6PwlG(212);
+            proc.StartInfo.Arguments = "\"" + OpenedFilePath + "\"" + Localization.FeatureGate.GetString(212);
 
             proc.Start();
 
@@ -138,8 +138,8 @@ namespace SolvaNix
 
             if (rootNode != null)
             {
-                if (rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)]?.Value == Localization.FeatureGate.ErCCW6PwlG(274)
-                    || rootNode.Attributes[Localization.FeatureGate.ErCCW6PwlG(256)]?.Value == Localization.FeatureGate.ErCCW6PwlG(290))
+                if (rootNode.Attributes[Localization.FeatureGate.GetString(256)]?.Value == Localization.FeatureGate.GetString(274)
+                    || rootNode.Attributes[Localization.FeatureGate.GetString(256)]?.Value == Localization.FeatureGate.GetString(290))
                 {
                     SelectedIdx = 2;
                 }
@@ -159,7 +159,7 @@ namespace SolvaNix
 
             _uFibex = fibexFactory.LoadFibexFile(openFileDialog1.FileName, ref _TheFIBEXproject);
 
-            Text = Localization.FeatureGate.ErCCW6PwlG(0) + _FibexFilePath;
+            Text = Localization.FeatureGate.GetString(0) + _FibexFilePath;
 
             ShowCommunicationMatrix(null, null);
         }
@@ -185,8 +185,8 @@ namespace SolvaNix
             }
 
             String jstring = _uFibex.FFlexrayNetObject.ToJason(false);
-            String configfilename = Localization.FeatureGate.ErCCW6PwlG(304) + Path.GetFileNameWithoutExtension(_FibexFilePath) +
-                Localization.FeatureGate.ErCCW6PwlG(350);
+            String configfilename = Localization.FeatureGate.GetString(304) + Path.GetFileNameWithoutExtension(_FibexFilePath) +
+                Localization.FeatureGate.GetString(350);
 
             if (!File.Exists(configfilename))
             {
@@ -271,62 +271,62 @@ namespace SolvaNix
             toolStripSeparator4,
             exportFile});
             toolStrip1.Location = new System.Drawing.Point(0, 25);
-            toolStrip1.Name = Localization.FeatureGate.ErCCW6PwlG(364);
+            toolStrip1.Name = Localization.FeatureGate.GetString(364);
             toolStrip1.Size = new System.Drawing.Size(1170, 25);
             toolStrip1.TabIndex = 0;
-            toolStrip1.Text = Localization.FeatureGate.ErCCW6PwlG(364);
+            toolStrip1.Text = Localization.FeatureGate.GetString(364);
 
             openFibexFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            openFibexFile.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(388));
+            openFibexFile.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(388));
             openFibexFile.ImageTransparentColor = System.Drawing.Color.Magenta;
-            openFibexFile.Name = Localization.FeatureGate.ErCCW6PwlG(418);
+            openFibexFile.Name = Localization.FeatureGate.GetString(418);
             openFibexFile.Size = new System.Drawing.Size(23, 22);
-            openFibexFile.Text = Localization.FeatureGate.ErCCW6PwlG(436);
+            openFibexFile.Text = Localization.FeatureGate.GetString(436);
             openFibexFile.Click += new System.EventHandler(openFibexFile_Click);
 
             SaveBtn.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            SaveBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(472));
+            SaveBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(472));
             SaveBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            SaveBtn.Name = Localization.FeatureGate.ErCCW6PwlG(502);
+            SaveBtn.Name = Localization.FeatureGate.GetString(502);
             SaveBtn.Size = new System.Drawing.Size(23, 22);
-            SaveBtn.Text = Localization.FeatureGate.ErCCW6PwlG(520);
+            SaveBtn.Text = Localization.FeatureGate.GetString(520);
             SaveBtn.Click += new System.EventHandler(SaveBtn_Click);
 
             HelpBtn.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            HelpBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(556));
+            HelpBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(556));
             HelpBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            HelpBtn.Name = Localization.FeatureGate.ErCCW6PwlG(590);
+            HelpBtn.Name = Localization.FeatureGate.GetString(590);
             HelpBtn.Size = new System.Drawing.Size(23, 22);
-            HelpBtn.Text = Localization.FeatureGate.ErCCW6PwlG(436);
+            HelpBtn.Text = Localization.FeatureGate.GetString(436);
 
-            toolStripSeparator3.Name = Localization.FeatureGate.ErCCW6PwlG(612);
+            toolStripSeparator3.Name = Localization.FeatureGate.GetString(612);
             toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
 
             ParameterBtn.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            ParameterBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(654));
+            ParameterBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(654));
             ParameterBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            ParameterBtn.Name = Localization.FeatureGate.ErCCW6PwlG(702);
+            ParameterBtn.Name = Localization.FeatureGate.GetString(702);
             ParameterBtn.Size = new System.Drawing.Size(23, 22);
-            ParameterBtn.Text = Localization.FeatureGate.ErCCW6PwlG(702);
+            ParameterBtn.Text = Localization.FeatureGate.GetString(702);
             ParameterBtn.Click += new System.EventHandler(ShowGeneralParameters);
 
             LoadBtn.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            LoadBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(738));
+            LoadBtn.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(738));
             LoadBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            LoadBtn.Name = Localization.FeatureGate.ErCCW6PwlG(786);
+            LoadBtn.Name = Localization.FeatureGate.GetString(786);
             LoadBtn.Size = new System.Drawing.Size(23, 22);
-            LoadBtn.Text = Localization.FeatureGate.ErCCW6PwlG(786);
+            LoadBtn.Text = Localization.FeatureGate.GetString(786);
             LoadBtn.Click += new System.EventHandler(ShowCommunicationMatrix);
 
-            toolStripSeparator4.Name = Localization.FeatureGate.ErCCW6PwlG(822);
+            toolStripSeparator4.Name = Localization.FeatureGate.GetString(822);
             toolStripSeparator4.Size = new System.Drawing.Size(6, 25);
 
             exportFile.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            exportFile.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(864));
+            exportFile.Image = (System.Drawing.Image)resources.GetObject(Localization.FeatureGate.GetString(864));
             exportFile.ImageTransparentColor = System.Drawing.Color.Magenta;
-            exportFile.Name = Localization.FeatureGate.ErCCW6PwlG(912);
+            exportFile.Name = Localization.FeatureGate.GetString(912);
             exportFile.Size = new System.Drawing.Size(23, 22);
-            exportFile.Text = Localization.FeatureGate.ErCCW6PwlG(912);
+            exportFile.Text = Localization.FeatureGate.GetString(912);
             exportFile.Visible = false;
             exportFile.Click += new System.EventHandler(ExportToJson_Click);
 
@@ -336,10 +336,10 @@ namespace SolvaNix
             toolStripMenuItem2,
             toolStripMenuItem4});
             FileMenuStrip.Location = new System.Drawing.Point(0, 0);
-            FileMenuStrip.Name = Localization.FeatureGate.ErCCW6PwlG(948);
+            FileMenuStrip.Name = Localization.FeatureGate.GetString(948);
             FileMenuStrip.Size = new System.Drawing.Size(1170, 25);
             FileMenuStrip.TabIndex = 1;
-            FileMenuStrip.Text = Localization.FeatureGate.ErCCW6PwlG(948);
+            FileMenuStrip.Text = Localization.FeatureGate.GetString(948);
 
             toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             sampleLDFToolStripMenuItem,
@@ -348,36 +348,36 @@ namespace SolvaNix
             omitFrameSelectionToolStripMenuItem,
             refreshToolStripMenuItem,
             Exit});
-            toolStripMenuItem1.Name = Localization.FeatureGate.ErCCW6PwlG(972);
+            toolStripMenuItem1.Name = Localization.FeatureGate.GetString(972);
             toolStripMenuItem1.Size = new System.Drawing.Size(39, 21);
-            toolStripMenuItem1.Text = Localization.FeatureGate.ErCCW6PwlG(1018);
+            toolStripMenuItem1.Text = Localization.FeatureGate.GetString(1018);
 
-            sampleLDFToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1030);
+            sampleLDFToolStripMenuItem.Name = Localization.FeatureGate.GetString(1030);
             sampleLDFToolStripMenuItem.Size = new System.Drawing.Size(151, 22);
-            sampleLDFToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1076);
+            sampleLDFToolStripMenuItem.Text = Localization.FeatureGate.GetString(1076);
 
-            loadFibexToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1086);
+            loadFibexToolStripMenuItem.Name = Localization.FeatureGate.GetString(1086);
             loadFibexToolStripMenuItem.Size = new System.Drawing.Size(151, 22);
-            loadFibexToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1132);
+            loadFibexToolStripMenuItem.Text = Localization.FeatureGate.GetString(1132);
             loadFibexToolStripMenuItem.Click += new System.EventHandler(openFibexFile_Click);
 
-            sampleCDDToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1144);
+            sampleCDDToolStripMenuItem.Name = Localization.FeatureGate.GetString(1144);
             sampleCDDToolStripMenuItem.Size = new System.Drawing.Size(151, 22);
-            sampleCDDToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1192);
+            sampleCDDToolStripMenuItem.Text = Localization.FeatureGate.GetString(1192);
 
-            omitFrameSelectionToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1206);
+            omitFrameSelectionToolStripMenuItem.Name = Localization.FeatureGate.GetString(1206);
             omitFrameSelectionToolStripMenuItem.Size = new System.Drawing.Size(151, 22);
-            omitFrameSelectionToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1252);
+            omitFrameSelectionToolStripMenuItem.Text = Localization.FeatureGate.GetString(1252);
             omitFrameSelectionToolStripMenuItem.Click += new System.EventHandler(omitFrameSelectionToolStripMenuItem_Click);
 
-            refreshToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1264);
+            refreshToolStripMenuItem.Name = Localization.FeatureGate.GetString(1264);
             refreshToolStripMenuItem.Size = new System.Drawing.Size(151, 22);
-            refreshToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1314);
+            refreshToolStripMenuItem.Text = Localization.FeatureGate.GetString(1314);
             refreshToolStripMenuItem.Click += new System.EventHandler(refreshToolStripMenuItem_Click);
 
-            Exit.Name = Localization.FeatureGate.ErCCW6PwlG(1332);
+            Exit.Name = Localization.FeatureGate.GetString(1332);
             Exit.Size = new System.Drawing.Size(151, 22);
-            Exit.Text = Localization.FeatureGate.ErCCW6PwlG(1392);
+            Exit.Text = Localization.FeatureGate.GetString(1392);
             Exit.Click += new System.EventHandler(Exit_Click);
 
             BtnMenuStrip.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -385,42 +385,42 @@ namespace SolvaNix
             SetPrefTSMni,
             toolStripMenuItem3,
             exportToJSONToolStripMenuItem});
-            BtnMenuStrip.Name = Localization.FeatureGate.ErCCW6PwlG(1420);
+            BtnMenuStrip.Name = Localization.FeatureGate.GetString(1420);
             BtnMenuStrip.Size = new System.Drawing.Size(47, 21);
-            BtnMenuStrip.Text = Localization.FeatureGate.ErCCW6PwlG(1466);
+            BtnMenuStrip.Text = Localization.FeatureGate.GetString(1466);
 
-            LoadCanFromSaveIDFileToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1478);
+            LoadCanFromSaveIDFileToolStripMenuItem.Name = Localization.FeatureGate.GetString(1478);
             LoadCanFromSaveIDFileToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
-            LoadCanFromSaveIDFileToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1522);
+            LoadCanFromSaveIDFileToolStripMenuItem.Text = Localization.FeatureGate.GetString(1522);
 
-            SetPrefTSMni.Name = Localization.FeatureGate.ErCCW6PwlG(1566);
+            SetPrefTSMni.Name = Localization.FeatureGate.GetString(1566);
             SetPrefTSMni.Size = new System.Drawing.Size(207, 22);
-            SetPrefTSMni.Text = Localization.FeatureGate.ErCCW6PwlG(1612);
+            SetPrefTSMni.Text = Localization.FeatureGate.GetString(1612);
 
-            toolStripMenuItem3.Name = Localization.FeatureGate.ErCCW6PwlG(1628);
+            toolStripMenuItem3.Name = Localization.FeatureGate.GetString(1628);
             toolStripMenuItem3.Size = new System.Drawing.Size(207, 22);
-            toolStripMenuItem3.Text = Localization.FeatureGate.ErCCW6PwlG(1680);
+            toolStripMenuItem3.Text = Localization.FeatureGate.GetString(1680);
 
-            exportToJSONToolStripMenuItem.Name = Localization.FeatureGate.ErCCW6PwlG(1698);
+            exportToJSONToolStripMenuItem.Name = Localization.FeatureGate.GetString(1698);
             exportToJSONToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
-            exportToJSONToolStripMenuItem.Text = Localization.FeatureGate.ErCCW6PwlG(1754);
+            exportToJSONToolStripMenuItem.Text = Localization.FeatureGate.GetString(1754);
             exportToJSONToolStripMenuItem.Click += new System.EventHandler(ExportToJson_Click);
 
-            toolStripMenuItem2.Name = Localization.FeatureGate.ErCCW6PwlG(1776);
+            toolStripMenuItem2.Name = Localization.FeatureGate.GetString(1776);
             toolStripMenuItem2.Size = new System.Drawing.Size(42, 21);
-            toolStripMenuItem2.Text = Localization.FeatureGate.ErCCW6PwlG(1822);
+            toolStripMenuItem2.Text = Localization.FeatureGate.GetString(1822);
 
-            toolStripMenuItem4.Name = Localization.FeatureGate.ErCCW6PwlG(1834);
+            toolStripMenuItem4.Name = Localization.FeatureGate.GetString(1834);
             toolStripMenuItem4.Size = new System.Drawing.Size(47, 21);
-            toolStripMenuItem4.Text = Localization.FeatureGate.ErCCW6PwlG(1880);
+            toolStripMenuItem4.Text = Localization.FeatureGate.GetString(1880);
 
-            openFileDialog1.DefaultExt = Localization.FeatureGate.ErCCW6PwlG(1892);
-            openFileDialog1.FileName = Localization.FeatureGate.ErCCW6PwlG(1906);
-            openFileDialog1.Filter = Localization.FeatureGate.ErCCW6PwlG(1932);
+            openFileDialog1.DefaultExt = Localization.FeatureGate.GetString(1892);
+            openFileDialog1.FileName = Localization.FeatureGate.GetString(1906);
+            openFileDialog1.Filter = Localization.FeatureGate.GetString(1932);
 
             groupBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             groupBox1.Location = new System.Drawing.Point(0, 50);
-            groupBox1.Name = Localization.FeatureGate.ErCCW6PwlG(1966);
+            groupBox1.Name = Localization.FeatureGate.GetString(1966);
             groupBox1.Size = new System.Drawing.Size(1170, 574);
             groupBox1.TabIndex = 3;
             groupBox1.TabStop = false;
@@ -431,10 +431,10 @@ namespace SolvaNix
             Controls.Add(groupBox1);
             Controls.Add(toolStrip1);
             Controls.Add(FileMenuStrip);
-            Icon = (System.Drawing.Icon)resources.GetObject(Localization.FeatureGate.ErCCW6PwlG(1984));
+            Icon = (System.Drawing.Icon)resources.GetObject(Localization.FeatureGate.GetString(1984));
             MainMenuStrip = FileMenuStrip;
-            Name = Localization.FeatureGate.ErCCW6PwlG(2008);
-            Text = Localization.FeatureGate.ErCCW6PwlG(2048);
+            Name = Localization.FeatureGate.GetString(2008);
+            Text = Localization.FeatureGate.GetString(2048);
             Load += new System.EventHandler(frmWeltaVia_Load);
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
