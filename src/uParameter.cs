@@ -93,13 +93,11 @@ namespace SolvaNix
 
                 if (lCT.KEY_SLOT_USAGE.ChoiceSelectedElement == "SYNC")
                 {
-                    int VPS = lCT.KEY_SLOT_USAGE.SYNC.IntValue();
-                    FKeySlot.Add(VPS.ToString());
+                    FKeySlot.Add(lCT.KEY_SLOT_USAGE.SYNC.IntValue().ToString());
                 }
                 else if (lCT.KEY_SLOT_USAGE.ChoiceSelectedElement == "STARTUP_SYNC")
                 {
-                    int VPS = lCT.KEY_SLOT_USAGE.STARTUP_SYNC.IntValue();
-                    FKeySlot.Add(VPS.ToString());
+                    FKeySlot.Add(lCT.KEY_SLOT_USAGE.STARTUP_SYNC.IntValue().ToString());
                 }
                 else
                 {
@@ -174,7 +172,7 @@ namespace SolvaNix
         public void LoadGeneralParameter()
         {
             treeView1.Nodes.Clear();
-            TreeNode  tn = (TreeNode)treeView1.Nodes.Add("General Configuration");
+            TreeNode  tn = treeView1.Nodes.Add("General Configuration");
 
             flexray.CLUSTER_TYPE eCLUSTER_TYPE = (flexray.CLUSTER_TYPE)fFibexModule.ELEMENTS.CLUSTERS.CLUSTER[0];
             label1.Text = "Cluster: " + eCLUSTER_TYPE.SHORT_NAME;
@@ -225,7 +223,7 @@ namespace SolvaNix
             }
             else
             {
-                flexray.WAKE_UP lWakeUp = (flexray.WAKE_UP)eCLUSTER_TYPE.WAKE_UP;
+                flexray.WAKE_UP lWakeUp = eCLUSTER_TYPE.WAKE_UP;
                 tn.Nodes.Add("Cluster WakeUpSymbolRxIdle: " + lWakeUp.WAKE_UP_SYMBOL_RX_IDLE);
                 tn.Nodes.Add("Cluster WakeUpSymbolRxLow: " + lWakeUp.WAKE_UP_SYMBOL_RX_LOW);
                 tn.Nodes.Add("Cluster WakeUpSymbolRxWindow: " + lWakeUp.WAKE_UP_SYMBOL_RX_WINDOW);

@@ -30,11 +30,10 @@ namespace SolvaNix
             this.ordered_signals.Clear();
             this.id = ASignalGroupObject.ID;
             this.short_name = ASignalGroupObject.SHORT_NAME;
-            uint? ntemp = ASignalGroupObject.BIT_LENGTH;
-            if (ntemp.HasValue)
-                this.bit_length = ntemp.Value;
+            if (ASignalGroupObject.BIT_LENGTH.HasValue)
+                this.bit_length = ASignalGroupObject.BIT_LENGTH.Value;
             if (ASignalGroupObject.ORDERED_SIGNALS == null) return;
-            using (var enumerator = ((FibexSchema.ORDERED_SIGNALS)ASignalGroupObject.ORDERED_SIGNALS).ORDERED_SIGNAL.GetEnumerator())
+            using (var enumerator = ASignalGroupObject.ORDERED_SIGNALS.ORDERED_SIGNAL.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {

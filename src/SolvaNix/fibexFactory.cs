@@ -45,7 +45,7 @@ namespace SolvaNix
 
         private static bool HasName(XmlNode node, int nameKey)
         {
-            return node.Name == (string)Localization.FeatureGate.GetString(nameKey);
+            return node.Name == Localization.FeatureGate.GetString(nameKey);
         }
 
         private static XmlDocument LoadXmlDocument(string fileName)

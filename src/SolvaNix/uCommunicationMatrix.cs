@@ -355,7 +355,6 @@ namespace SolvaNix
         private void DisplaySignalProperty(TSignal ASignalObject)
         {
             string xspaceStr;
-            double xfactor, xoffset, xdenominator;
             int radixIdx=0;
 
             this.listView2.BeginUpdate();
@@ -390,10 +389,7 @@ namespace SolvaNix
             {
                 DisplayProperty("LowerLimit", ASignalObject.lowerlimit.ToString());
                 DisplayProperty("UpperLimit", ASignalObject.upperlimit.ToString());
-                xfactor = ASignalObject.factor;
-                xoffset = ASignalObject.offset;
-                xdenominator = ASignalObject.denominator;
-                DisplayProperty("Coefficient", Localization.FeatureGate.GetString(2930) + xfactor.ToString() + Localization.FeatureGate.GetString(2956) + xoffset.ToString() + Localization.FeatureGate.GetString(2966) + xdenominator.ToString());
+                DisplayProperty("Coefficient", Localization.FeatureGate.GetString(2930) + ASignalObject.factor.ToString() + Localization.FeatureGate.GetString(2956) + ASignalObject.offset.ToString() + Localization.FeatureGate.GetString(2966) + ASignalObject.denominator.ToString());
             }
             else if (xspaceStr == Localization.FeatureGate.GetString(2770))
             {

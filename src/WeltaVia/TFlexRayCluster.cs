@@ -63,7 +63,7 @@ namespace SolvaNix
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void LoadParameter(CLUSTER_TYPE AClusterObj)
    {
-            short_name = (string)AClusterObj.SHORT_NAME;
+            short_name = AClusterObj.SHORT_NAME;
             long_name = AClusterObj.LONG_NAME.ToString();
             if(AClusterObj.DESC != null)
              {
@@ -89,32 +89,30 @@ namespace SolvaNix
               }
                
 
-            CLUSTER_TYPE_MEDIUM? medium_Cm = AClusterObj.MEDIUM;
-            if (medium_Cm == null)
+            if (AClusterObj.MEDIUM == null)
               {
                medium = "";
               }
-           if(medium_Cm != null)
+           if(AClusterObj.MEDIUM != null)
             {
-                medium = uFibexEnumDef.GetMedium(medium_Cm);
+                medium = uFibexEnumDef.GetMedium(AClusterObj.MEDIUM);
             }       
 
             number_of_cycles = 0;
-            Int16? numberOfCycles = AClusterObj.NUMBER_OF_CYCLES;
-            if (numberOfCycles == null)
+            if (AClusterObj.NUMBER_OF_CYCLES == null)
             {
             number_of_cycles = 0;   
             }
-            if(numberOfCycles != null) 
+            if(AClusterObj.NUMBER_OF_CYCLES != null) 
             { 
-                number_of_cycles = (short)numberOfCycles;
+                number_of_cycles = (short)AClusterObj.NUMBER_OF_CYCLES;
             }
 
              cycle = AClusterObj.CYCLE;
 
         #region================Protocol部分========================
-            protocol = (string)AClusterObj.PROTOCOL;
-            protocol_version = (string)AClusterObj.PROTOCOL_VERSION;
+            protocol = AClusterObj.PROTOCOL;
+            protocol_version = AClusterObj.PROTOCOL_VERSION;
             if (AClusterObj.BIT_COUNTING_POLICY == BIT_COUNTING_POLICY.COUNT_0_BASED)
             {
                 bit_counting_policy = "Count 0 Based";
@@ -154,10 +152,10 @@ namespace SolvaNix
 
         #region ==================Other 参数==========================
         sync_node_max = AClusterObj.SYNC_NODE_MAX;
-        network_management_vector_length = (byte)AClusterObj.NETWORK_MANAGEMENT_VECTOR_LENGTH;
+        network_management_vector_length = AClusterObj.NETWORK_MANAGEMENT_VECTOR_LENGTH;
         listen_noise = AClusterObj.LISTEN_NOISE;
         cold_start_attempts = AClusterObj.COLD_START_ATTEMPTS;
-        cas_rx_low_max = (byte)AClusterObj.CAS_RX_LOW_MAX;
+        cas_rx_low_max = AClusterObj.CAS_RX_LOW_MAX;
 
         Int16? wake_up_symbol_rx_idle = null;        
         Int16? wake_up_symbol_rx_low = null;
@@ -220,7 +218,7 @@ namespace SolvaNix
         }
 
         max_initialization_error =(float)AClusterObj.MAX_INITIALIZATION_ERROR;
-        cluster_drift_damping = (byte)AClusterObj.CLUSTER_DRIFT_DAMPING;
+        cluster_drift_damping = AClusterObj.CLUSTER_DRIFT_DAMPING;
         offset_correction_start = AClusterObj.OFFSET_CORRECTION_START;
         max_without_clock_correction_fatal = AClusterObj.MAX_WITHOUT_CLOCK_CORRECTION_FATAL;
         max_without_clock_correction_passive = AClusterObj.MAX_WITHOUT_CLOCK_CORRECTION_PASSIVE;

@@ -16,7 +16,7 @@ namespace FibexChannelLoader
             //1- Channels
             for (int ii = 0; ii < ffibex.ELEMENTS.CHANNELS.CHANNEL.Count; ii++)
             {
-                flexray.CHANNEL_TYPE Channel = (flexray.CHANNEL_TYPE)(object)ffibex.ELEMENTS.CHANNELS.CHANNEL[ii];
+                flexray.CHANNEL_TYPE Channel = (flexray.CHANNEL_TYPE)ffibex.ELEMENTS.CHANNELS.CHANNEL[ii];
                 CHANNEL_User ChlUser = new CHANNEL_User();
                 ChlUser.id = Channel.ID;      
                 ChlUser.FChannelName = Channel.SHORT_NAME;
