@@ -50,7 +50,7 @@ namespace SolvaNix
             }
 
         }
-        public string ToJason(bool indent=false)
+        public string ToJson(bool indent=false)
         {
             Newtonsoft.Json.Formatting format = indent ? Newtonsoft.Json.Formatting.Indented :
                                         Newtonsoft.Json.Formatting.None;

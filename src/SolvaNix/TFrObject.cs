@@ -47,7 +47,7 @@ namespace SolvaNix
                 }
             }
         }
-        public string ToJason()
+        public string ToJson()
         {
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }
@@ -93,7 +93,7 @@ namespace SolvaNix
             SigGroup = "";
             GenSigFuncType = "";
         }
-        public string ToJason()
+        public string ToJson()
         {
             return Newtonsoft.Json.JsonConvert.SerializeObject(this);
         }

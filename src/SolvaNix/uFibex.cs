@@ -226,7 +226,7 @@ namespace SolvaNix
                 }
                 xSignal.signaltype = xAttributes.GenSigFuncType;
                 xSignal.method = xAttributes.GenSigSendType;
-                xSignal.attributes = xAttributes.ToJason();
+                xSignal.attributes = xAttributes.ToJson();
             }
             return xSignal;
         }

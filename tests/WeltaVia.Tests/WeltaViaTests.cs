@@ -123,7 +123,7 @@ namespace WeltaVia.Tests
         {
             FibexSchema.FIBEX source = null;
             uFibex fibex = fibexFactory.LoadFibexFile(Sample, ref source);
-            string first = fibex.FFlexrayNetObject.ToJason();
+            string first = fibex.FFlexrayNetObject.ToJson();
 
             TSignal spare = fibex.uSignalList["SIG_Spare"];
             Assert.Equal(new object[] { null, null, null, "", "", "", 0u }, new object[] { spare.signaltype, spare.method, spare.attributes, spare.coded_type, spare.compu_category, spare.unit, spare.bit_length });
@@ -136,7 +136,7 @@ namespace WeltaVia.Tests
             Assert.False(fibex.FECUListOfChannel[0].ContainsKey("ECU_Tester"));
 
             fibex.LoadFibexSourceData();
-            Assert.Equal(first, fibex.FFlexrayNetObject.ToJason());
+            Assert.Equal(first, fibex.FFlexrayNetObject.ToJson());
             Assert.Equal(4, fibex.uSignalList.Count);
             Assert.Equal(2, fibex.FECUListOfChannel[1].Count);
         }

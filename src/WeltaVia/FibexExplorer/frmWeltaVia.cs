@@ -184,7 +184,7 @@ namespace SolvaNix
                 return;
             }
 
-            String jstring = _uFibex.FFlexrayNetObject.ToJason(false);
+            String jstring = _uFibex.FFlexrayNetObject.ToJson(false);
             String configfilename = Localization.FeatureGate.GetString(304) + Path.GetFileNameWithoutExtension(_FibexFilePath) +
                 Localization.FeatureGate.GetString(350);
 

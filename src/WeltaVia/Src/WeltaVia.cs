@@ -35,7 +35,7 @@ namespace ExplorerApp
 
                     myFibex.LoadFibexSourceData();
 
-                    string jstring = myFibex.FFlexrayNetObject.ToJason(false);
+                    string jstring = myFibex.FFlexrayNetObject.ToJson(false);
 
                     if (File.Exists(jsonFile))
                     {
