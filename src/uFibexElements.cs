@@ -6,25 +6,25 @@ using flexray.Enumerations;
 
 namespace SolvaNix
 {
-    public class FrameTiming1 {
+    public class FrameTiming {
         public int slot;
         public int basecycle;
         public int repetition_cycle;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public FrameTiming1()
+        public FrameTiming()
         {}
     }
 
     public class FRAME_TRIGGER_TYPE
     {
         public FibexSchema.FRAME_TYPE FFrame;
-        public List<FrameTiming1> FrameTimes;
+        public List<FrameTiming> FrameTimes;
         public string FIDRef;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FRAME_TRIGGER_TYPE()
         {
-            FrameTimes = new List<FrameTiming1>();
+            FrameTimes = new List<FrameTiming>();
             FIDRef = "";
         }
     }

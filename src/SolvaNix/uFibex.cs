@@ -434,7 +434,7 @@ namespace SolvaNix
         internal static void ClearFrameTriggerDictionary(object dictionary) { ((Dictionary<string, FRAME_TRIGGER_TYPE>)dictionary).Clear(); }
         internal static void ClearTecuRefList(object list) { ((List<TECURef>)list).Clear(); }
         internal static void ClearIntList(object list) { ((List<int>)list).Clear(); }
-        internal static int GetFrameTimingCount(object list) { return ((List<FrameTiming1>)list).Count; }
+        internal static int GetFrameTimingCount(object list) { return ((List<FrameTiming>)list).Count; }
         internal static int GetChannelCount(object list) { return ((List<CHANNEL_User>)list).Count; }
     }
 }

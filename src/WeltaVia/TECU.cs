@@ -22,7 +22,7 @@ namespace SolvaNix
     {
         public string frame_triggering_id;
         public string frame_id;
-        public List<FrameTiming1> timings;
+        public List<FrameTiming> timings;
     }
 
     public class TECU

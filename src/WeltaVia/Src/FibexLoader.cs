@@ -51,7 +51,7 @@ namespace FibexChannelLoader
                         {
                             if (frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING != null)
                             {
-                                FrameTiming1 ft = new FrameTiming1();
+                                FrameTiming ft = new FrameTiming();
                                 ft.slot = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.SLOT_ID.IntValue();
                                 ft.basecycle = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.BASE_CYCLE;
                                 ft.repetition_cycle = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.CYCLE_REPETITION;
