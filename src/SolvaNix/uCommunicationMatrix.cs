@@ -162,9 +162,9 @@ namespace SolvaNix
                 }
             }
 
-            uDefTreeview xChannelNode;
-            xChannelNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_ECU:" + FFibexObject.FECUListOfChannel[AChnIndex].Count.ToString() + Localization.FeatureGate.GetString(2218));
-            xClusterNode.Nodes.Add(xChannelNode);
+            uDefTreeview xECUNode;
+            xECUNode = new uDefTreeview(ENODELAYER.EN_IDLE, "Fibex_ECU:" + FFibexObject.FECUListOfChannel[AChnIndex].Count.ToString() + Localization.FeatureGate.GetString(2218));
+            xClusterNode.Nodes.Add(xECUNode);
             xECUList = FFibexObject.FECUListOfChannel[AChnIndex];
             foreach (string ecu in xECUList.Keys)
             {
@@ -175,7 +175,7 @@ namespace SolvaNix
                 string xItemName;
 
                 xLocalECUNode = new uDefTreeview(ENODELAYER.EN_ECU, xECUList[ecu].FECU.SHORT_NAME);
-                xChannelNode.Nodes.Add(xLocalECUNode);
+                xECUNode.Nodes.Add(xLocalECUNode);
 
                 //Add TX node
                 xLocalECUNode_TX = new uDefTreeview(ENODELAYER.EN_IDLE, "Connector TX");
@@ -302,7 +302,7 @@ namespace SolvaNix
             this.listView2.EndUpdate();
 
         }
-        private string GetFrameTimingString(List<string> AList)
+        private string GetNodeNamesString(List<string> AList)
         {
             string xString = "";
             for (int i = 0; i < AList.Count; i++)
@@ -326,8 +326,8 @@ namespace SolvaNix
                 DisplayProperty(("RepCycle_" + TimingIdx.ToString()), AFrameTriggerObject.FrameTimes[TimingIdx].repetition_cycle.ToString());
 
             }
-            DisplayProperty("TX", GetFrameTimingString(FFibexObject.GetTransmitterNodesName(sChnIndex, AFrameTriggerObject)));
-            DisplayProperty("RX", GetFrameTimingString(FFibexObject.GetReceiverNodesName(sChnIndex, AFrameTriggerObject)));
+            DisplayProperty("TX", GetNodeNamesString(FFibexObject.GetTransmitterNodesName(sChnIndex, AFrameTriggerObject)));
+            DisplayProperty("RX", GetNodeNamesString(FFibexObject.GetReceiverNodesName(sChnIndex, AFrameTriggerObject)));
             this.listView2.EndUpdate();
         }
 
@@ -354,8 +354,8 @@ namespace SolvaNix
 
         private void DisplaySignalProperty(TSignal ASignalObject)
         {
-            string xspaceStr;
-            int radixIdx=0;
+            string xCompuCategory;
+            int textIdx=0;
 
             this.listView2.BeginUpdate();
             this.listView2.Items.Clear();
@@ -378,25 +378,25 @@ namespace SolvaNix
             DisplayProperty("Category", ASignalObject.category.ToString());
             DisplayProperty(Localization.FeatureGate.GetString(2670), ASignalObject.compu_category.ToString());
 
-            xspaceStr = ASignalObject.compu_category;
-            if (xspaceStr == Localization.FeatureGate.GetString(2698))
+            xCompuCategory = ASignalObject.compu_category;
+            if (xCompuCategory == Localization.FeatureGate.GetString(2698))
             {
                 DisplayProperty("LowerLimit", ASignalObject.lowerlimit.ToString());
                 DisplayProperty("UpperLimit", ASignalObject.upperlimit.ToString());
                 DisplayProperty("Coefficient", " ");
             }
-            else if (xspaceStr == "LINEAR")
+            else if (xCompuCategory == "LINEAR")
             {
                 DisplayProperty("LowerLimit", ASignalObject.lowerlimit.ToString());
                 DisplayProperty("UpperLimit", ASignalObject.upperlimit.ToString());
                 DisplayProperty("Coefficient", Localization.FeatureGate.GetString(2930) + ASignalObject.factor.ToString() + Localization.FeatureGate.GetString(2956) + ASignalObject.offset.ToString() + Localization.FeatureGate.GetString(2966) + ASignalObject.denominator.ToString());
             }
-            else if (xspaceStr == Localization.FeatureGate.GetString(2770))
+            else if (xCompuCategory == Localization.FeatureGate.GetString(2770))
             {
-                for (radixIdx = 0; radixIdx < ASignalObject.texttable.Count; radixIdx++)
+                for (textIdx = 0; textIdx < ASignalObject.texttable.Count; textIdx++)
                 {
-                    DisplayProperty(Localization.FeatureGate.GetString(2974), ASignalObject.texttable[radixIdx].value_lower.ToString());
-                    DisplayProperty("TextValue", ASignalObject.texttable[radixIdx].textvalue);
+                    DisplayProperty(Localization.FeatureGate.GetString(2974), ASignalObject.texttable[textIdx].value_lower.ToString());
+                    DisplayProperty("TextValue", ASignalObject.texttable[textIdx].textvalue);
                 }
             }
 
