@@ -15,7 +15,7 @@ namespace SolvaNix
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.MenuStrip FileMenuStrip;
+        private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem sampleLDFToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadFibexToolStripMenuItem;
@@ -23,9 +23,9 @@ namespace SolvaNix
         private System.Windows.Forms.ToolStripMenuItem omitFrameSelectionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem Exit;
-        private System.Windows.Forms.ToolStripMenuItem BtnMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem LoadCanFromSaveIDFileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem SetPrefTSMni;
+        private System.Windows.Forms.ToolStripMenuItem setPreferencesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem exportToJSONToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
@@ -240,7 +240,7 @@ namespace SolvaNix
             LoadBtn = new System.Windows.Forms.ToolStripButton();
             toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             exportFile = new System.Windows.Forms.ToolStripButton();
-            FileMenuStrip = new System.Windows.Forms.MenuStrip();
+            menuStrip1 = new System.Windows.Forms.MenuStrip();
             toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             sampleLDFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             loadFibexToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -248,9 +248,9 @@ namespace SolvaNix
             omitFrameSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             Exit = new System.Windows.Forms.ToolStripMenuItem();
-            BtnMenuStrip = new System.Windows.Forms.ToolStripMenuItem();
+            toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             LoadCanFromSaveIDFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            SetPrefTSMni = new System.Windows.Forms.ToolStripMenuItem();
+            setPreferencesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             exportToJSONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -258,7 +258,7 @@ namespace SolvaNix
             openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             groupBox1 = new System.Windows.Forms.GroupBox();
             toolStrip1.SuspendLayout();
-            FileMenuStrip.SuspendLayout();
+            menuStrip1.SuspendLayout();
             SuspendLayout();
 
             toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -330,16 +330,16 @@ namespace SolvaNix
             exportFile.Visible = false;
             exportFile.Click += new System.EventHandler(ExportToJson_Click);
 
-            FileMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             toolStripMenuItem1,
-            BtnMenuStrip,
+            toolsToolStripMenuItem,
             toolStripMenuItem2,
             toolStripMenuItem4});
-            FileMenuStrip.Location = new System.Drawing.Point(0, 0);
-            FileMenuStrip.Name = Localization.FeatureGate.GetString(948);
-            FileMenuStrip.Size = new System.Drawing.Size(1170, 25);
-            FileMenuStrip.TabIndex = 1;
-            FileMenuStrip.Text = Localization.FeatureGate.GetString(948);
+            menuStrip1.Location = new System.Drawing.Point(0, 0);
+            menuStrip1.Name = Localization.FeatureGate.GetString(948);
+            menuStrip1.Size = new System.Drawing.Size(1170, 25);
+            menuStrip1.TabIndex = 1;
+            menuStrip1.Text = Localization.FeatureGate.GetString(948);
 
             toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             sampleLDFToolStripMenuItem,
@@ -380,22 +380,22 @@ namespace SolvaNix
             Exit.Text = Localization.FeatureGate.GetString(1392);
             Exit.Click += new System.EventHandler(Exit_Click);
 
-            BtnMenuStrip.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             LoadCanFromSaveIDFileToolStripMenuItem,
-            SetPrefTSMni,
+            setPreferencesToolStripMenuItem,
             toolStripMenuItem3,
             exportToJSONToolStripMenuItem});
-            BtnMenuStrip.Name = Localization.FeatureGate.GetString(1420);
-            BtnMenuStrip.Size = new System.Drawing.Size(47, 21);
-            BtnMenuStrip.Text = Localization.FeatureGate.GetString(1466);
+            toolsToolStripMenuItem.Name = Localization.FeatureGate.GetString(1420);
+            toolsToolStripMenuItem.Size = new System.Drawing.Size(47, 21);
+            toolsToolStripMenuItem.Text = Localization.FeatureGate.GetString(1466);
 
             LoadCanFromSaveIDFileToolStripMenuItem.Name = Localization.FeatureGate.GetString(1478);
             LoadCanFromSaveIDFileToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
             LoadCanFromSaveIDFileToolStripMenuItem.Text = Localization.FeatureGate.GetString(1522);
 
-            SetPrefTSMni.Name = Localization.FeatureGate.GetString(1566);
-            SetPrefTSMni.Size = new System.Drawing.Size(207, 22);
-            SetPrefTSMni.Text = Localization.FeatureGate.GetString(1612);
+            setPreferencesToolStripMenuItem.Name = Localization.FeatureGate.GetString(1566);
+            setPreferencesToolStripMenuItem.Size = new System.Drawing.Size(207, 22);
+            setPreferencesToolStripMenuItem.Text = Localization.FeatureGate.GetString(1612);
 
             toolStripMenuItem3.Name = Localization.FeatureGate.GetString(1628);
             toolStripMenuItem3.Size = new System.Drawing.Size(207, 22);
@@ -430,16 +430,16 @@ namespace SolvaNix
             ClientSize = new System.Drawing.Size(1170, 624);
             Controls.Add(groupBox1);
             Controls.Add(toolStrip1);
-            Controls.Add(FileMenuStrip);
+            Controls.Add(menuStrip1);
             Icon = (System.Drawing.Icon)resources.GetObject(Localization.FeatureGate.GetString(1984));
-            MainMenuStrip = FileMenuStrip;
+            MainMenuStrip = menuStrip1;
             Name = Localization.FeatureGate.GetString(2008);
             Text = Localization.FeatureGate.GetString(2048);
             Load += new System.EventHandler(frmWeltaVia_Load);
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
-            FileMenuStrip.ResumeLayout(false);
-            FileMenuStrip.PerformLayout();
+            menuStrip1.ResumeLayout(false);
+            menuStrip1.PerformLayout();
             ResumeLayout(false);
             PerformLayout();
         }
