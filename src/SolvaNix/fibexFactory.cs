@@ -55,38 +55,38 @@ namespace SolvaNix
             xmlDocument.Load(fileName);
 
             XmlNodeList topNodes = xmlDocument.DocumentElement.ChildNodes;
-            for (int index = 0; index < topNodes.Count; index++)
+            for (int topIndex = 0; topIndex < topNodes.Count; topIndex++)
             {
-                XmlNode topNode = topNodes[index];
+                XmlNode topNode = topNodes[topIndex];
                 if (!HasName(topNode, 4502))
                 {
                     continue;
                 }
 
-                for (int index1 = 0; index1 < topNode.ChildNodes.Count; index1++)
+                for (int groupIndex = 0; groupIndex < topNode.ChildNodes.Count; groupIndex++)
                 {
-                    if (!HasName(topNode.ChildNodes[index1], 4528))
+                    if (!HasName(topNode.ChildNodes[groupIndex], 4528))
                     {
                         continue;
                     }
 
-                    XmlNode groupNode = topNode.ChildNodes[index1];
-                    for (int index2 = 0; index2 < groupNode.ChildNodes.Count; index2++)
+                    XmlNode groupNode = topNode.ChildNodes[groupIndex];
+                    for (int itemIndex = 0; itemIndex < groupNode.ChildNodes.Count; itemIndex++)
                     {
-                        XmlNode itemNode = groupNode.ChildNodes[index2];
-                        for (int index3 = 0; index3 < itemNode.ChildNodes.Count; index3++)
+                        XmlNode itemNode = groupNode.ChildNodes[itemIndex];
+                        for (int partIndex = 0; partIndex < itemNode.ChildNodes.Count; partIndex++)
                         {
-                            XmlNode partNode = itemNode.ChildNodes[index3];
+                            XmlNode partNode = itemNode.ChildNodes[partIndex];
                             if (!HasName(partNode, 4578))
                             {
                                 continue;
                             }
 
-                            for (int index4 = partNode.ChildNodes.Count - 1; index4 >= 0; index4--)
+                            for (int partChildIndex = partNode.ChildNodes.Count - 1; partChildIndex >= 0; partChildIndex--)
                             {
-                                if (HasName(partNode.ChildNodes[index4], 4632))
+                                if (HasName(partNode.ChildNodes[partChildIndex], 4632))
                                 {
-                                    partNode.RemoveChild(partNode.ChildNodes[index4]);
+                                    partNode.RemoveChild(partNode.ChildNodes[partChildIndex]);
                                 }
                             }
                             break;
@@ -95,31 +95,31 @@ namespace SolvaNix
                     break;
                 }
 
-                for (int index5 = 0; index5 < topNode.ChildNodes.Count; index5++)
+                for (int sectionIndex = 0; sectionIndex < topNode.ChildNodes.Count; sectionIndex++)
                 {
-                    if (!HasName(topNode.ChildNodes[index5], 4658))
+                    if (!HasName(topNode.ChildNodes[sectionIndex], 4658))
                     {
                         continue;
                     }
 
-                    XmlNode sectionNode = topNode.ChildNodes[index5];
-                    for (int index6 = 0; index6 < sectionNode.ChildNodes.Count; index6++)
+                    XmlNode sectionNode = topNode.ChildNodes[sectionIndex];
+                    for (int entryIndex = 0; entryIndex < sectionNode.ChildNodes.Count; entryIndex++)
                     {
-                        XmlNode entryNode = sectionNode.ChildNodes[index6];
-                        for (int index7 = 0; index7 < entryNode.ChildNodes.Count; index7++)
+                        XmlNode entryNode = sectionNode.ChildNodes[entryIndex];
+                        for (int listIndex = 0; listIndex < entryNode.ChildNodes.Count; listIndex++)
                         {
-                            XmlNode listNode = entryNode.ChildNodes[index7];
+                            XmlNode listNode = entryNode.ChildNodes[listIndex];
                             if (!HasName(listNode, 4676))
                             {
                                 continue;
                             }
 
-                            for (int index8 = listNode.ChildNodes.Count - 1; index8 >= 0; index8--)
+                            for (int elementIndex = listNode.ChildNodes.Count - 1; elementIndex >= 0; elementIndex--)
                             {
-                                XmlNode elementNode = listNode.ChildNodes[index8];
-                                for (int index9 = elementNode.ChildNodes.Count - 1; index9 >= 0; index9--)
+                                XmlNode elementNode = listNode.ChildNodes[elementIndex];
+                                for (int childIndex = elementNode.ChildNodes.Count - 1; childIndex >= 0; childIndex--)
                                 {
-                                    XmlNode childNode = elementNode.ChildNodes[index9];
+                                    XmlNode childNode = elementNode.ChildNodes[childIndex];
                                     if ((HasName(childNode, 4706) || HasName(childNode, 4728)) && childNode.ChildNodes.Count == 0)
                                     {
                                         elementNode.RemoveChild(childNode);

@@ -47,14 +47,14 @@ namespace FibexChannelLoader
 
                         var frameTimings = Channel.FRAME_TRIGGERINGS.FRAME_TRIGGERING[kk].TIMINGS;
                         FFrameTrigger.FrameTimes.Clear();
-                        for (int ii1 = 0; ii1 < frameTimings.FRAME_TIMINGS_Group.Count; ++ii1)
+                        for (int timingIdx = 0; timingIdx < frameTimings.FRAME_TIMINGS_Group.Count; ++timingIdx)
                         {
-                            if (frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING != null)
+                            if (frameTimings.FRAME_TIMINGS_Group[timingIdx].ABSOLUTELY_SCHEDULED_TIMING != null)
                             {
                                 FrameTiming ft = new FrameTiming();
-                                ft.slot = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.SLOT_ID.IntValue();
-                                ft.basecycle = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.BASE_CYCLE;
-                                ft.repetition_cycle = frameTimings.FRAME_TIMINGS_Group[ii1].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.CYCLE_REPETITION;
+                                ft.slot = frameTimings.FRAME_TIMINGS_Group[timingIdx].ABSOLUTELY_SCHEDULED_TIMING.SLOT_ID.IntValue();
+                                ft.basecycle = frameTimings.FRAME_TIMINGS_Group[timingIdx].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.BASE_CYCLE;
+                                ft.repetition_cycle = frameTimings.FRAME_TIMINGS_Group[timingIdx].ABSOLUTELY_SCHEDULED_TIMING.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice.ABSOLUTELY_SCHEDULED_TIMING_TYPE_Choice_Seq.CYCLE_REPETITION;
                                 FFrameTrigger.FrameTimes.Add(ft);
                             }
                         }
