@@ -10,7 +10,6 @@ namespace SolvaNix
         public int slot;
         public int basecycle;
         public int repetition_cycle;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FrameTiming()
         {}
     }
@@ -21,7 +20,6 @@ namespace SolvaNix
         public List<FrameTiming> FrameTimes;
         public string FIDRef;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FRAME_TRIGGER_TYPE()
         {
             FrameTimes = new List<FrameTiming>();
@@ -34,7 +32,6 @@ namespace SolvaNix
         public FibexSchema.ECU_TYPE FECU;
         public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameTxTriggerList;
         public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameRxTriggerList;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ECU_TYPE_User(FibexSchema.ECU_TYPE AECU)
         {
             FECU = AECU;
@@ -50,7 +47,6 @@ namespace SolvaNix
         public string FChannelName;
         public Dictionary<string, FRAME_TRIGGER_TYPE> FFrameTriggerList;
         public Dictionary<string, FibexSchema.PDU_TYPE> FPDUTriggerList;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CHANNEL_User()
         {
             FPDUTriggerList = new Dictionary<string, FibexSchema.PDU_TYPE>();

@@ -6,7 +6,6 @@ namespace SolvaNix
 {
     public class uFibexEnumDef
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static double GetMicroTick(MICROTICK AMicroTick)
         {
             double res;
@@ -34,7 +33,6 @@ namespace SolvaNix
             return res;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int GetSamplesPerMicroTick(CONTROLLER_TYPE_SAMPLES_PER_MICROTICK ASamplesPerTick)
         {
             int res;
@@ -56,7 +54,6 @@ namespace SolvaNix
             return res;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static double GetBit(CLUSTER_TYPE_BIT ABit)
         {
             double res = 0.1;
@@ -75,7 +72,6 @@ namespace SolvaNix
             return res;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static double GetSampleClockPeriod(CLUSTER_TYPE_SAMPLE_CLOCK_PERIOD ASampleClockPeriod)
         {
             double res = 0.0125;
@@ -94,7 +90,6 @@ namespace SolvaNix
             return res;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetMedium(FibexSchema.Enumerations.CLUSTER_TYPE_MEDIUM? AMedium)
         {
             string res = "";

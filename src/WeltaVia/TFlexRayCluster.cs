@@ -60,7 +60,6 @@ namespace SolvaNix
         public byte max_without_clock_correction_fatal;
         public byte max_without_clock_correction_passive;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void LoadParameter(CLUSTER_TYPE AClusterObj)
    {
             short_name = AClusterObj.SHORT_NAME;
@@ -226,7 +225,6 @@ namespace SolvaNix
         }
 
       #region  =================构造函数==================
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public TCluster()
         {
         }
