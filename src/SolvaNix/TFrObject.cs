@@ -38,11 +38,11 @@ namespace SolvaNix
                 while (enumerator.MoveNext())
                 {
                     FibexSchema.ORDERED_SIGNAL child = enumerator.Current;
-                    TOrderedSignal childvalu = new TOrderedSignal();
-                    if (childvalu != null)
+                    TOrderedSignal orderedSignal = new TOrderedSignal();
+                    if (orderedSignal != null)
                     {
-                        childvalu.LoadParameter(child);
-                        this.ordered_signals.Add(childvalu);
+                        orderedSignal.LoadParameter(child);
+                        this.ordered_signals.Add(orderedSignal);
                     }
                 }
             }
