@@ -10,7 +10,7 @@ using Xunit;
 
 namespace WeltaVia.Tests
 {
-    // The jobs of WeltaVia, run through the program's own classes as it joins them (the window tests need a display: xvfb-run).
+    // The window, the loader and the command-line export, tested through the program's own classes (the window tests need a display: xvfb-run).
     public class WeltaViaTests : IDisposable
     {
         private static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-3.1.xml");
